@@ -23,7 +23,7 @@ namespace WindowsApplication1
         }
         public string GetSFTypeProdCostScoreString(int typ)
         {
-           return "";
+           return GetSFTypeProdCostScore(typ).ToString();
         }
 
     }

@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using Newtonsoft.Json;
+
+namespace WindowsApplication1
+{
+    // The start: WindowsApplication1.exe <scenario.json> <command> <args...>
+    public static class Program
+    {
+        private const string Usage =
+            "usage: WindowsApplication1.exe <scenario.json> <command> <args...>\n" +
+            "  prodcost <sftype>\n" +
+            "  preview <x> <y> <ordertype> <unit>...\n" +
+            "  preview2 <x> <y> <ordertype> <unit>...\n" +
+            "  dissolution <libname> <dataLib> <linguisticLib> <dat4> <datastring>\n" +
+            "  story <storyId> <instance1id> <instance2id>";
+
+        // Loads the scenario and creates the game with the objects it holds.
+        public static GameClass LoadGame(string scenarioPath)
+        {
+            return new GameClass(JsonConvert.DeserializeObject<DataClass>(File.ReadAllText(scenarioPath)));
+        }
+
+        public static int Main(string[] args)
+        {
+            if (args.Length < 2 || !File.Exists(args[0]))
+                return Fail();
+            GameClass game = LoadGame(args[0]);
+            switch (args[1])
+            {
+                case "prodcost":
+                    if (args.Length < 3)
+                        return Fail();
+                    int typ = int.Parse(args[2]);
+                    Console.WriteLine(game.Data.SFTypeObj[typ].Name);
+                    Console.WriteLine("GetSFTypeProdCostScore: " + game.HandyFunctionsObj.GetSFTypeProdCostScore(typ));
+                    Console.WriteLine("GetSFTypeProdCostScoreString: " + game.HandyFunctionsObj.GetSFTypeProdCostScoreString(typ));
+                    return 0;
+                default:
+                    return Fail();
+            }
+        }
+
+        private static int Fail()
+        {
+            Console.WriteLine(Usage);
+            return 1;
+        }
+    }
+}
