@@ -36,6 +36,11 @@ namespace Microsoft.VisualBasic
             return value;
         }
 
+        public static double Val(object expression)
+        {
+            return Val(Convert.ToString(expression, CultureInfo.InvariantCulture));
+        }
+
         // A number as text, with a leading space where the sign would stand.
         public static string Str(int number)
         {

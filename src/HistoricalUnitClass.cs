@@ -1,0 +1,8 @@
+namespace WindowsApplication1
+{
+    public class HistoricalUnitClass
+    {
+        public int ID;
+        public string Name = "";
+    }
+}
