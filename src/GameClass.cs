@@ -8,6 +8,8 @@ namespace WindowsApplication1
         public DataClass Data;
         public EditClass EditObj;
         public HandyFunctionsclass HandyFunctionsObj;
+        // The combat a preview fights; null outside a preview.
+        public CombatClass TempCombat;
         public EventRelatedClass EventRelatedObj;
         // The program's main form; null while no window is open.
         public Form FormRef;

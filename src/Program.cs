@@ -36,6 +36,26 @@ namespace WindowsApplication1
                     Console.WriteLine("GetSFTypeProdCostScore: " + game.HandyFunctionsObj.GetSFTypeProdCostScore(typ));
                     Console.WriteLine("GetSFTypeProdCostScoreString: " + game.HandyFunctionsObj.GetSFTypeProdCostScoreString(typ));
                     return 0;
+                case "preview":
+                case "preview2":
+                    if (args.Length < 5)
+                        return Fail();
+                    for (int i = 5; i < args.Length; i++)
+                        game.EditObj.TempUnitList.add(int.Parse(args[i]));
+                    game.EditObj.OrderType = int.Parse(args[4]);
+                    if (game.EditObj.TempUnitList.counter > -1)
+                    {
+                        game.SelectX = game.Data.UnitObj[game.EditObj.TempUnitList.unr[0]].X;
+                        game.SelectY = game.Data.UnitObj[game.EditObj.TempUnitList.unr[0]].Y;
+                    }
+                    SimpleStringList rows = args[1] == "preview"
+                        ? game.HandyFunctionsObj.CombatPreviewStats(int.Parse(args[2]), int.Parse(args[3]))
+                        : game.HandyFunctionsObj.CombatPreviewStats_v2(int.Parse(args[2]), int.Parse(args[3]));
+                    Console.WriteLine("Id | Weight | Data1 | Data2 | Data3 | Data4 | Data5");
+                    for (int i = 0; i <= rows.Counter; i++)
+                        Console.WriteLine(rows.Id[i].Split('#')[0].Trim() + " | " + rows.Weight[i] + " | " + rows.Data1[i] + " | " + rows.Data2[i] +
+                                          " | " + rows.Data3[i] + " | " + rows.Data4[i] + " | " + rows.Data5[i]);
+                    return 0;
                 default:
                     return Fail();
             }

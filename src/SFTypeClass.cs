@@ -5,6 +5,8 @@ namespace WindowsApplication1
     {
         public string Name = "";
         public int[] SFTypeVar = new int[100];
+        // Index 0..19 into the opponents' attack and hit point arrays; Data.TempString[400 + UnitGroup] is its name.
+        public int UnitGroup;
         public int Attacks;
         public int ArtRange;
         public int[] AttackPower = new int[20];

@@ -8,5 +8,6 @@ namespace WindowsApplication1
         public int Regime;
         // Number in Data.HistoricalUnitObj, -1 when none.
         public int Historical = -1;
+        public SFClass[] SFList = new SFClass[0];
     }
 }

@@ -142,14 +142,14 @@ namespace WindowsApplication1
                 target.y = targetY;
                 target.onmap = true;
 
-                DrawMod.RandyNumber = new System.Random((int)System.Math.Round((game.Data.GameID * (game.SelectX + 1)) / (double)(game.SelectY * 1 * run)));
+                DrawMod.RandyNumber = new System.Random((int)System.Math.Round((game.Data.GameID * (game.SelectX + 1)) / (double)((game.SelectY + 1) * run)));
                 VBMath.Rnd(-1);
-                VBMath.Randomize(System.Math.Round((game.Data.GameID * (game.SelectX + 1)) / (double)(game.SelectY * 1 * run)));
+                VBMath.Randomize(System.Math.Round((game.Data.GameID * (game.SelectX + 1)) / (double)((game.SelectY + 1) * run)));
                 game.TempCombat.Init(target, 1, game.EditObj.TempUnitList, game.EditObj.OrderType, false, false, false);
 
-                DrawMod.RandyNumber = new System.Random((int)System.Math.Round((game.Data.GameID * (game.SelectX + 1)) / (double)(game.SelectY * 1 * run)));
+                DrawMod.RandyNumber = new System.Random((int)System.Math.Round((game.Data.GameID * (game.SelectX + 1)) / (double)((game.SelectY + 1) * run)));
                 VBMath.Rnd(-1);
-                VBMath.Randomize(System.Math.Round((game.Data.GameID * (game.SelectX + 1)) / (double)(game.SelectY * 1 * run)));
+                VBMath.Randomize(System.Math.Round((game.Data.GameID * (game.SelectX + 1)) / (double)((game.SelectY + 1) * run)));
 
                 int rounds;
                 rounds = 1;
@@ -796,11 +796,11 @@ namespace WindowsApplication1
                                     {
                                         if (StringType.StrCmp(game.TempCombat.RepCom[row, 3, pos], "Posture Combat Bonus", false) == 0 & (StringType.StrCmp(game.TempCombat.RepCom[row, 4, pos], "?", false) == 0) == false)
                                         {
-                                            hpModWeight[28] = hpModWeight[28] + weight;
-                                            hpModSum[28] = hpModSum[28] + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])) * weight;
-                                            if (hpMods[28, side].FindNr(reportSf, -1, -1, -1, -1, -1) == -1) { hpMods[28, side].Add(reportSf, 0, 0, 0, 0, 0, 0, false, false); }
-                                            hpMods[28, side].AddWeight(reportSf, weight * (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])), 0, 0, 0, 0, 0, true, false, false);
-                                            hpMods[28, side].AddData(reportSf, 1, weight);
+                                            hpModWeight[8] = hpModWeight[8] + weight;
+                                            hpModSum[8] = hpModSum[8] + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])) * weight;
+                                            if (hpMods[8, side].FindNr(reportSf, -1, -1, -1, -1, -1) == -1) { hpMods[8, side].Add(reportSf, 0, 0, 0, 0, 0, 0, false, false); }
+                                            hpMods[8, side].AddWeight(reportSf, weight * (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])), 0, 0, 0, 0, 0, true, false, false);
+                                            hpMods[8, side].AddData(reportSf, 1, weight);
                                         }
 
                                         if (Strings.InStr(game.TempCombat.RepCom[row, 3, pos], "Skill", CompareMethod.Binary) > 0 & (StringType.StrCmp(game.TempCombat.RepCom[row, 4, pos], "?", false) == 0) == false)

@@ -692,14 +692,14 @@ namespace WindowsApplication1
 									{
 										if (game.TempCombat.RepCom[row, 3, k] == "Posture Combat Bonus" & !(game.TempCombat.RepCom[row, 4, k] == "?"))
 										{
-											hpModWeight[28] += weight;
-											hpModSum[28] += (int)Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, k])) * weight;
-											if (hpModList[28, side].FindNr(sfType, -1, -1, -1, -1, -1) == -1)
+											hpModWeight[8] += weight;
+											hpModSum[8] += (int)Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, k])) * weight;
+											if (hpModList[8, side].FindNr(sfType, -1, -1, -1, -1, -1) == -1)
 											{
-												hpModList[28, side].Add(sfType, 0, 0, 0, 0, 0, 0, false, false);
+												hpModList[8, side].Add(sfType, 0, 0, 0, 0, 0, 0, false, false);
 											}
-											hpModList[28, side].AddWeight(sfType, weight * (int)Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, k])), 0, 0, 0, 0, 0, true, false, false);
-											hpModList[28, side].AddData(sfType, 1, weight);
+											hpModList[8, side].AddWeight(sfType, weight * (int)Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, k])), 0, 0, 0, 0, 0, true, false, false);
+											hpModList[8, side].AddData(sfType, 1, weight);
 										}
 										if (Strings.InStr(game.TempCombat.RepCom[row, 3, k], "Skill", CompareMethod.Binary) > 0 & !(game.TempCombat.RepCom[row, 4, k] == "?"))
 										{
