@@ -9,6 +9,8 @@ namespace WindowsApplication1
         public EditClass EditObj;
         public HandyFunctionsclass HandyFunctionsObj;
         public EventRelatedClass EventRelatedObj;
+        // The computer player's helper; a field, as callers pass it by ref.
+        public DC2AIClass DC2AIObj;
         // The program's main form; null while no window is open.
         public Form FormRef;
         public int SelectX;
@@ -24,6 +26,7 @@ namespace WindowsApplication1
             EditObj = new EditClass();
             HandyFunctionsObj = new HandyFunctionsclass(this);
             EventRelatedObj = new EventRelatedClass(this);
+            DC2AIObj = new DC2AIClass(this);
         }
     }
 }

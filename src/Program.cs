@@ -36,8 +36,33 @@ namespace WindowsApplication1
                     Console.WriteLine("GetSFTypeProdCostScore: " + game.HandyFunctionsObj.GetSFTypeProdCostScore(typ));
                     Console.WriteLine("GetSFTypeProdCostScoreString: " + game.HandyFunctionsObj.GetSFTypeProdCostScoreString(typ));
                     return 0;
+                case "dissolution":
+                    if (args.Length < 7)
+                        return Fail();
+                    game.EventRelatedObj.ExecMakeDissolutionHistory(args[2], args[3], args[4], int.Parse(args[5]), args[6]);
+                    PrintList(game, "History", args[2], 134);
+                    PrintList(game, "Zones", args[3], 123);
+                    PrintList(game, "Zone results", args[2], 132);
+                    return 0;
                 default:
                     return Fail();
+            }
+        }
+
+        // Prints string list localId of library lib: a heading, then one row a line, cells separated by " | ".
+        private static void PrintList(GameClass game, string heading, string lib, int localId)
+        {
+            int nr = game.HandyFunctionsObj.GetStringListByID(game.EventRelatedObj.CheckStringlistID(lib, localId));
+            Console.WriteLine(heading + " (" + lib + ", " + localId + "):" + (nr == -1 ? " no such list" : ""));
+            if (nr == -1)
+                return;
+            StringListClass list = game.Data.StringListObj[nr];
+            for (int row = 0; row <= list.Length; row++)
+            {
+                string[] cells = new string[list.Width + 1];
+                for (int col = 0; col <= list.Width; col++)
+                    cells[col] = list.Data[row, col];
+                Console.WriteLine(string.Join(" | ", cells));
             }
         }
 
