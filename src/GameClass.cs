@@ -11,6 +11,8 @@ namespace WindowsApplication1
         // The combat a preview fights; null outside a preview.
         public CombatClass TempCombat;
         public EventRelatedClass EventRelatedObj;
+        // The computer player's helper; a field, as callers pass it by ref.
+        public DC2AIClass DC2AIObj;
         // The program's main form; null while no window is open.
         public Form FormRef;
         public int SelectX;
@@ -26,6 +28,7 @@ namespace WindowsApplication1
             EditObj = new EditClass();
             HandyFunctionsObj = new HandyFunctionsclass(this);
             EventRelatedObj = new EventRelatedClass(this);
+            DC2AIObj = new DC2AIClass(this);
         }
     }
 }

@@ -1,5 +1,9 @@
 using System.IO;
 using WindowsApplication1;
+using Xunit;
+
+// The game keeps static state (DrawMod.RandyNumber, DrawMod.TGame, VBMath): tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace WindowsApplication1.Tests
 {
