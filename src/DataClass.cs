@@ -24,6 +24,8 @@ namespace WindowsApplication1
         public LibraryClass[] LibraryObj = new LibraryClass[0];
         public LibVarClass[] LibVarObj = new LibVarClass[0];
         public StringListClass[] StringListObj = new StringListClass[0];
+        public EventClass[] EventObj = new EventClass[0];
+        public EventPicClass[] EventPicObj = new EventPicClass[0];
 
         // A deep copy.
         public DataClass Clone()
@@ -42,6 +44,17 @@ namespace WindowsApplication1
             for (int i = 0; i < LibraryObj.Length; i++)
             {
                 if (LibraryObj[i].name == libName)
+                    return i;
+            }
+            return -1;
+        }
+
+        // The number in EventPicObj of the picture with this name in library lib, -1 when there is none.
+        public int FindEventPic(int lib, string name)
+        {
+            for (int i = 0; i < EventPicObj.Length; i++)
+            {
+                if (EventPicObj[i].LibId == lib && EventPicObj[i].Name == name)
                     return i;
             }
             return -1;

@@ -9,6 +9,7 @@ namespace WindowsApplication1
         public EventRelatedClass(GameClass tgame)
         {
             game = tgame;
+            republicaObj = new RepublicaClass(tgame);
         }
 
         // The global ID of string list localId of library libName, -1 when there is none (every caller passes 0 for the last two).

@@ -630,7 +630,7 @@ namespace WindowsApplication1
             btn_y += 25;
 
             tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[storyListId].GetData(0, storyId, 15)));
-            tempInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[choiceListId].GetDataCount(0, storyId)));
+            tempInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[choiceListId].GetDataCount(1, storyId)));
             if (tempInt == 0 & tempInt2 == 0)
             {
                 if (dataReference == 0)
@@ -2041,7 +2041,7 @@ namespace WindowsApplication1
                                                 involvedChars.Data3[j] = 21;
                                                 if (compuCost > compuMaxCost)
                                                 {
-                                                    compuCost = compuMaxCost;
+                                                    compuMaxCost = compuCost;
                                                     compuChoiceId = relChanges.Id[k];
                                                 }
                                             }
@@ -2428,7 +2428,7 @@ namespace WindowsApplication1
                                         }
                                         if (relValue > 0)
                                         {
-                                            relValue = GetInversePercentage(baseValue, relValue, 100);
+                                            relValue = Helper_GetInversePercentage(baseValue, relValue, 100);
                                         }
                                         else if (relValue < 0)
                                         {
