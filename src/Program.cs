@@ -70,10 +70,7 @@ namespace WindowsApplication1
                     game.EventRelatedObj.ExecHardcodedStory_BasicStory(int.Parse(args[2]), int.Parse(args[3]), int.Parse(args[4]));
                     for (int i = 0; i <= game.EventRelatedObj.IOCounter; i++)
                         Console.WriteLine(game.EventRelatedObj.IOList[i]);
-                    StringListClass temp = game.Data.StringListObj[game.HandyFunctionsObj.GetStringListByID(game.EventRelatedObj.CheckStringlistID("SE_Data", 169))];
-                    Console.WriteLine("Temp variables:");
-                    for (int row = 0; row <= temp.Length; row++)
-                        Console.WriteLine(temp.Data[row, 0] + " = " + temp.Data[row, 1]);
+                    PrintList(game, "Temp variables", "SE_Data", 169);
                     return 0;
                 default:
                     return Fail();
