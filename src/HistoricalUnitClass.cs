@@ -3,6 +3,5 @@ namespace WindowsApplication1
     public class HistoricalUnitClass
     {
         public int ID;
-        public string Name = "";
     }
 }
