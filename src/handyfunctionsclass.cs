@@ -1002,6 +1002,10 @@ namespace WindowsApplication1
                 {
                     title = title + "Hitpoints";
                 }
+                if (side == 0)
+                {
+                    title = title + "Defensive Hitpoints";
+                }
                 text = "The Units entrenchment levels will give them protection and thus a modifier to their Hitpoints.";
                 for (idx = 0; idx <= entrenchMods[side].Counter; idx++)
                 {
@@ -1354,15 +1358,6 @@ namespace WindowsApplication1
                 sampleWeight = supplyWeight;
                 result.Add(title + "#" + text, 1, category, avgMod, side, sampleWeight, 0, true, false);
 
-                if (supplyWeight > 0)
-                {
-                    supplySum = (int)System.Math.Round(supplySum / (double)supplyWeight);
-                }
-
-                else
-                {
-                    supplySum = 0;
-                }
                 title = "Supply modifier on Hitpoints";
                 text = "Supply Consumption can impose a heavy negative modifier on the Hitpoints.\r\n";
                 if (supplyWeight > 0)
@@ -1577,7 +1572,7 @@ namespace WindowsApplication1
                     bool showHp;
                     showHp = true;
 
-                    if (pos >= 22 & pos <= 28)
+                    if (pos >= 10 & pos <= 15 | pos >= 22 & pos <= 28)
                     {
                         showHp = false;
                     }
@@ -1601,7 +1596,7 @@ namespace WindowsApplication1
 
                         if (pos == 9)
                         {
-                            title = "Profile modifier for Attack Values"; text = "Some Regime Feats give a direct Combat Bonus.";
+                            title = "Profile modifier on Hitpoints"; text = "Some Regime Feats give a direct Combat Bonus.";
                         }
                         if (pos == 16)
                         {

@@ -1213,7 +1213,7 @@ namespace WindowsApplication1
                                     }
                                     else
                                     {
-                                        keyText = workText + " Roll 1d100 +" + tempInt.ToString();
+                                        keyText = workText + " Roll 1d100 " + tempInt.ToString();
                                     }
                                     if (charId > 0)
                                     {

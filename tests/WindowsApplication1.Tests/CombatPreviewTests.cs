@@ -38,7 +38,7 @@ namespace WindowsApplication1.Tests
 
             Assert.True(rows.Data2[Row(rows, "Concentric", 1)] > 0);
             Assert.True(rows.Data2[Row(rows, "Landscape modifier of Offensive", 1)] < 0);
-            Assert.True(rows.Data2[Row(rows, "Entrenchment modifier of #", 0)] > 0);
+            Assert.True(rows.Data2[Row(rows, "Entrenchment modifier of Defensive Hitpoints#", 0)] > 0);
             Assert.True(rows.Data2[Row(rows, "Readiness modifier on Hitpoints", 0)] < 0);
             Assert.True(rows.Weight[Row(rows, "killedDef", -1)] + rows.Weight[Row(rows, "killedAtt", -1)] > 0);
             Assert.True(rows.Data2[Row(rows, "Offensive Power", 1)] > 0);

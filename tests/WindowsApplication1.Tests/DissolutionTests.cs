@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
 using WindowsApplication1;
@@ -66,6 +67,57 @@ namespace WindowsApplication1.Tests
             int orig = game.Data.FindLibVar(ref name, "SE_Data");
             Assert.Equal(33, game.Data.MapObj[0].HexObj[1, 1].GetHexLibVarValue(orig));
             Assert.Equal(0, game.Data.MapObj[0].HexObj[6, 5].GetHexLibVarValue(orig));
+        }
+
+        [Fact]
+        public void BreachDeathsAreScaledDownWhenTheTechBaseIsSlightlyShort()
+        {
+            GameClass game = Scenario.Load();
+            // One decade without events; its tech base 95 is 1.5 short of the 110 that collapse growth -3 asks for.
+            List(game, 86).SetData(0, 70, 2, 2110, false);
+            List(game, 86).SetData(0, 65, 2, -3, false);
+
+            Run(game);
+
+            // Varan Basin: 840 * 8% = 67 breach deaths, a third of them when 2 short (1.5 rounded).
+            Assert.Equal(22, Val(List(game, 132), 1, 17));
+        }
+
+        [Fact]
+        public void SmallZoneRegrowsAfterTheCollapseBelowWhatItsLandSupports()
+        {
+            GameClass game = Scenario.Load();
+            // Twenty decades bring tech and trade base to 0 at the latest; Glass Desert (population 1) gets vegetation to live on.
+            List(game, 86).SetData(0, 70, 2, 2300, false);
+            for (int x = 10; x <= 11; x++)
+            {
+                for (int y = 6; y <= 9; y++)
+                    game.Data.MapObj[0].HexObj[x, y].SetHexLibVarValue(0, 6);
+            }
+
+            Run(game);
+
+            Assert.True(Conversion.Val(List(game, 123).GetData(0, 4, 4)) > 100);
+        }
+
+        [Fact]
+        public void ZonesOfLandscape44ThatNoneCanReviveEndTheRun()
+        {
+            GameClass game = Scenario.Load();
+            // After the collapse the only event kills every zone above 5; no zone can be revived on landscape 44.
+            List(game, 86).SetData(0, 70, 2, 2350, false);
+            StringListClass events = List(game, 133);
+            for (int row = 0; row <= events.Length; row++)
+                events.Data[row, 13] = "0";
+            // Mirror failure: popLoss 100 in all zones (zonePercent 0), base chance 1000, years 0-1000, tech base 0 only.
+            foreach (int[] cell in new[] { new[] { 4, 100 }, new[] { 13, 1000 }, new[] { 14, 0 }, new[] { 17, 1000 }, new[] { 19, 0 } })
+                events.Data[0, cell[0]] = cell[1].ToString();
+            foreach (HexClass hex in game.Data.MapObj[0].HexObj)
+                hex.LandscapeType = 44;
+
+            Assert.True(Task.Run(() => Run(game)).Wait(60000));
+            Assert.Equal("0", List(game, 123).GetData(0, 1, 4));
+            Assert.Equal("100", List(game, 123).GetData(0, 4, 4));
         }
 
         [Fact]

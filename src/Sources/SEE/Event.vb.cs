@@ -730,17 +730,17 @@ namespace WindowsApplication1
                         {
                             dat1 = Math.Abs(dat1) * 10;
                             dat3 = (int)Math.Round(totpop[dat] * dat2 / 100d);
-                            if (dat1 == -1)
+                            if (dat1 == 10)
                             {
                                 dat3 = (int)Math.Round(dat3 / 4d);
                             }
 
-                            if (dat1 == -2)
+                            if (dat1 == 20)
                             {
                                 dat3 = (int)Math.Round(dat3 / 3d);
                             }
 
-                            if (dat1 == -3)
+                            if (dat1 == 30)
                             {
                                 dat3 = (int)Math.Round(dat3 / 2d);
                             }
@@ -1017,7 +1017,7 @@ namespace WindowsApplication1
                                 changed = true;
                             }
 
-                            if (changed == false & totpop[dat] > 0 && totpop[dat] < Math.Min(poverride, totpop[dat]))
+                            if (changed == false & totpop[dat] > 0 && totpop[dat] < Math.Min(poverride, dat2))
                             {
                                 dat3 = (int)Math.Round(totpop[dat] * .05f) + 1;
                                 totpop[dat] = totpop[dat] + dat3;
@@ -1122,7 +1122,7 @@ namespace WindowsApplication1
                 for (xx = 1; xx <= game.Data.StringListObj[lin1].Length; xx++)
                 {
                     dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].Data[xx, 0]));
-                    if (lateKilled[dat] > 0 | lateStarved[dat] > 0 | lateRadiationDeaths[dat] > 0 | lateBreachDeaths[dat] > 0)
+                    if (lateKilled[dat] > 0 | lateStarved[dat] > 0 | lateRadiationDeaths[dat] > 0 | lateBreachDeaths[dat] > 0 && 100 * landscape44Count[dat] / (double)hexCount[dat] < 66)
                     {
                         zonesHit = zonesHit + 1;
                         popSum = popSum + totpop[dat] * 100;

@@ -881,6 +881,10 @@ namespace WindowsApplication1
 				{
 					title = title + "Hitpoints";
 				}
+				if (side == 0)
+				{
+					title = title + "Defensive Hitpoints";
+				}
 				text = "The Units entrenchment levels will give them protection and thus a modifier to their Hitpoints.";
 				for (i = 0; i <= entrenchList[side].Counter; i++)
 				{
@@ -1219,14 +1223,6 @@ namespace WindowsApplication1
 					}
 				}
 				stats.Add(title + "#" + text, 1, 7, combinedMod, side, supplyWeight, 0, true, false);
-				if (supplyWeight > 0)
-				{
-					supplyMod = (int)Math.Round(supplyMod / (double)supplyWeight);
-				}
-				else
-				{
-					supplyMod = 0;
-				}
 				title = "Supply modifier on Hitpoints";
 				text = "Supply Consumption can impose a heavy negative modifier on the Hitpoints.\r\n";
 				if (supplyWeight > 0)
@@ -1432,7 +1428,7 @@ namespace WindowsApplication1
 				for (k = 8; k <= 32; k++)
 				{
 					showHp = true;
-					if (k >= 22 & k <= 28)
+					if (k >= 10 & k <= 15 | k >= 22 & k <= 28)
 					{
 						showHp = false;
 					}
@@ -1454,7 +1450,7 @@ namespace WindowsApplication1
 						}
 						if (k == 9)
 						{
-							title = "Profile modifier for Attack Values";
+							title = "Profile modifier on Hitpoints";
 							text = "Some Regime Feats give a direct Combat Bonus.";
 						}
 						if (k == 16)
