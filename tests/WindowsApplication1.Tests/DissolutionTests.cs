@@ -101,7 +101,7 @@ namespace WindowsApplication1.Tests
         }
 
         [Fact]
-        public void ZonesOfLandscape44ThatNoneCanReviveEndTheRun()
+        public async Task ZonesOfLandscape44ThatNoneCanReviveEndTheRun()
         {
             GameClass game = Scenario.Load();
             // After the collapse the only event kills every zone above 5; no zone can be revived on landscape 44.
@@ -115,7 +115,8 @@ namespace WindowsApplication1.Tests
             foreach (HexClass hex in game.Data.MapObj[0].HexObj)
                 hex.LandscapeType = 44;
 
-            Assert.True(Task.Run(() => Run(game)).Wait(60000));
+            Task run = Task.Run(() => Run(game));
+            Assert.Same(run, await Task.WhenAny(run, Task.Delay(60000)));
             Assert.Equal("0", List(game, 123).GetData(0, 1, 4));
             Assert.Equal("100", List(game, 123).GetData(0, 4, 4));
         }
