@@ -1,4 +1,4 @@
-// The project's own VB "My" namespace (Event.vb.cs uses it); nothing in it is called.
+// The project's own VB "My" namespace (EventRelatedClass.Dissolution.cs uses it); nothing in it is called.
 namespace WindowsApplication1.My
 {
 }
