@@ -13,15 +13,15 @@ namespace WindowsApplication1
             int mapw, maph;
             int poverride;
             bool changed;
-            int talk, reste, dissolutionyear, opposition, stability, collapse, colapsegrowth, tooking, dissolutionstyle, tictac, dat, chance, migration, getconq, damage;
-            int watergen, researchers, benefitimpact, optionValue, featureValue, rand1, rand2, rand3, rand5;
+            int talk, restPopulation, dissolutionyear, opposition, stability, collapse, colapsegrowth, tooking, dissolutionstyle, capPercent, dat, chance, migration, getconq, damage;
+            int watergen, researchers, benefitimpact, optionValue, featureValue, rand1, startYear, endYear, rand5;
             string Temp5;
-            int timelnk, instructions, lin1, lin, quakes, debateissues, diswork, civilconq, con, features;
-            AIMatrix changetech, changetrade, changemil, movepop, tempzone;
+            int dissolutionSettings, instructions, zoneList, planetFeatures, eventList, historyList, diswork, civilconq, con, features;
+            AIMatrix vegetationMap, zoneMap, heightMap, miningMap, tempzone;
             int dat1, dat2, dat3, dat5, dataminemap, origvar;
             string varName;
             int[] totpop, radiation, killed, starved, radiationDeaths, breachDeaths, lateBreachDeaths, lateRadiationDeaths, lateStarved, lateKilled;
-            int[] outcome1Count, outcome2Count, outcome3Count, outcome4Count, outcome5Count;
+            int[] hubCount, regrowthCount, colonyCount, raidCount, declineCount;
             int[] vegetationHexes, colonyScore, hubs, landscape44Count, hexCount;
             bool[] zone;
             SimpleList[] neighbours, otherNeighbours;
@@ -38,7 +38,7 @@ namespace WindowsApplication1
             int starvePct, killPct;
             int weight1, weight2, weight3, weight4, weight5, chanceLimit;
             int popSum, zonesHit, zonesAlive;
-            int golden;
+            int radiationPercent;
             if (game.Data.GameSlot[6] < 1)
             {
                 if (Information.IsNothing(tempDissolutionData))
@@ -62,115 +62,114 @@ namespace WindowsApplication1
                 return;
             }
 
-            bool IsNavalUnit;
-            IsNavalUnit = false;
+            bool navyEnabled;
+            navyEnabled = false;
             if (Helper_NavyEnabled())
             {
-                IsNavalUnit = true;
+                navyEnabled = true;
             }
 
             mapw = game.Data.MapObj[0].MapWidth;
             maph = game.Data.MapObj[0].MapHeight;
             game.DC2AIObj.map = game.Data.MapObj[0];
             game.DC2AIObj.SetTempHexNeighbours();
-            timelnk = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(libname, 86));
+            dissolutionSettings = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(libname, 86));
             instructions = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(libname, 91));
-            lin1 = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(dataLib, 123));
-            lin = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(dataLib, 156));
-            quakes = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(libname, 133));
-            debateissues = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(libname, 134));
+            zoneList = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(dataLib, 123));
+            planetFeatures = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(dataLib, 156));
+            eventList = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(libname, 133));
+            historyList = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(libname, 134));
             diswork = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(libname, 132));
             civilconq = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(libname, 103));
             con = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(libname, 104));
             features = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(dataLib, 156));
 
-            stability = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 38, 2)));
-            dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 19, 2)));
-            dat4 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 18, 2)));
-            chance = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 21, 2)));
-            watergen = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 54, 2)));
-            researchers = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 14, 2)));
-            benefitimpact = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 67, 2)));
-            optionValue = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 15, 2)));
-            rand5 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 71, 2)));
-            Temp5 = game.Data.StringListObj[timelnk].GetData(0, 72, 2);
-            rand1 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 68, 2)));
-            rand2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 69, 2)));
-            rand3 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 70, 2)));
-            int generalmode = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 64, 2)));
+            stability = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 38, 2)));
+            dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 19, 2)));
+            dat4 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 18, 2)));
+            chance = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 21, 2)));
+            watergen = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 54, 2)));
+            researchers = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 14, 2)));
+            benefitimpact = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 67, 2)));
+            optionValue = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 15, 2)));
+            rand5 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 71, 2)));
+            Temp5 = game.Data.StringListObj[dissolutionSettings].GetData(0, 72, 2);
+            rand1 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 68, 2)));
+            startYear = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 69, 2)));
+            endYear = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 70, 2)));
+            int generalmode = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 64, 2)));
             featureValue = (int)Math.Round(Conversion.Val(game.Data.StringListObj[features].GetData(0, 44, 2)));
-            tooking = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 66, 2)));
-            colapsegrowth = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 65, 2)));
+            tooking = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 66, 2)));
+            colapsegrowth = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 65, 2)));
             getconq = (int)Math.Round(Conversion.Val(game.Data.StringListObj[features].GetData(0, 2, 2)));
             dissolutionyear = (int)Math.Round(Conversion.Val(game.Data.StringListObj[features].GetData(0, 6, 2)));
             dissolutionstyle = (int)Math.Round(Conversion.Val(game.Data.StringListObj[features].GetData(0, 3, 2)));
             damage = (int)Math.Round(Conversion.Val(game.Data.StringListObj[features].GetData(0, 4, 2)));
-            tictac = 100;
-            collapse = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 101, 2)));
-            talk = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 102, 2)));
-            reste = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 103, 2)));
-            migration = (int)Math.Round(Conversion.Val(game.Data.StringListObj[timelnk].GetData(0, 110, 2)));
+            capPercent = 100;
+            collapse = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 101, 2)));
+            talk = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 102, 2)));
+            restPopulation = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 103, 2)));
+            migration = (int)Math.Round(Conversion.Val(game.Data.StringListObj[dissolutionSettings].GetData(0, 110, 2)));
             if (dissolutionstyle <= 3 && damage <= 3)
             {
                 if (getconq <= 1)
                 {
                     opposition = 1;
-                    tictac = (int)Math.Round((double)100 / (1 + Math.Max(0, damage)));
-                    poverride = (int)Math.Round(30 * (tictac / (double)100));
+                    capPercent = (int)Math.Round((double)100 / (1 + Math.Max(0, damage)));
+                    poverride = (int)Math.Round(30 * (capPercent / (double)100));
                 }
                 else
                 {
                     opposition = 3;
-                    tictac = (int)Math.Round((double)200 / (2 + Math.Max(0, dissolutionstyle) + Math.Max(0, damage)));
-                    poverride = (int)Math.Round(20 * (tictac / (double)100));
+                    capPercent = (int)Math.Round((double)200 / (2 + Math.Max(0, dissolutionstyle) + Math.Max(0, damage)));
+                    poverride = (int)Math.Round(20 * (capPercent / (double)100));
                 }
             }
             else
             {
                 opposition = 2;
-                tictac = (int)Math.Round((double)100 / (1 + dissolutionyear + Math.Max(getconq, 0) + Math.Max((double)dissolutionstyle / 2, 0)));
-                poverride = (int)Math.Round(10 * (tictac / (double)100));
+                capPercent = (int)Math.Round((double)100 / (1 + dissolutionyear + Math.Max(getconq, 0) + Math.Max((double)dissolutionstyle / 2, 0)));
+                poverride = (int)Math.Round(10 * (capPercent / (double)100));
             }
 
-            if (reste > 0)
+            if (restPopulation > 0)
             {
                 poverride = poverride + 10;
             }
 
-            var loopTo = -1;
-            while (game.Data.StringListObj[debateissues].Length > loopTo)
-                game.Data.StringListObj[debateissues].RemoveRow(0);
+            while (game.Data.StringListObj[historyList].Length > -1)
+                game.Data.StringListObj[historyList].RemoveRow(0);
 
-            for (xx = 0; xx <= (game.Data.StringListObj[lin1].Length); xx++)
+            for (xx = 0; xx <= (game.Data.StringListObj[zoneList].Length); xx++)
             {
-                game.Data.StringListObj[lin1].Data[xx, 4] = "0";
-                game.Data.StringListObj[lin1].Data[xx, 5] = "0";
-                game.Data.StringListObj[lin1].Data[xx, 6] = "0";
-                game.Data.StringListObj[lin1].Data[xx, 8] = "0";
-                game.Data.StringListObj[lin1].Data[xx, 9] = "0";
+                game.Data.StringListObj[zoneList].Data[xx, 4] = "0";
+                game.Data.StringListObj[zoneList].Data[xx, 5] = "0";
+                game.Data.StringListObj[zoneList].Data[xx, 6] = "0";
+                game.Data.StringListObj[zoneList].Data[xx, 8] = "0";
+                game.Data.StringListObj[zoneList].Data[xx, 9] = "0";
             }
 
             for (xx = 1; xx <= (game.Data.StringListObj[diswork].Length); xx++)
             {
-                for (int loopTo1 = 20, l = 7; l <= loopTo1; l++)
+                for (int l = 7; l <= 20; l++)
                     game.Data.StringListObj[diswork].Data[xx, l] = "0";
             }
 
-            for (xx = 1; xx <= game.Data.StringListObj[lin1].Length; xx++)
+            for (xx = 1; xx <= game.Data.StringListObj[zoneList].Length; xx++)
             {
-                dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].Data[xx, 0]));
+                dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[zoneList].Data[xx, 0]));
                 if (game.Data.StringListObj[diswork].FindValue(0, dat) == false)
                 {
                     game.Data.StringListObj[diswork].AddRow(game.Data.StringListObj[diswork].Length);
                     count = game.Data.StringListObj[diswork].Length;
-                    game.Data.StringListObj[diswork].Data[count, 0] = Conversion.Str((int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].Data[xx, 0]))).Trim();
+                    game.Data.StringListObj[diswork].Data[count, 0] = Conversion.Str((int)Math.Round(Conversion.Val(game.Data.StringListObj[zoneList].Data[xx, 0]))).Trim();
                 }
             }
 
-            changetech = new AIMatrix(ref game.DC2AIObj);
-            changetrade = new AIMatrix(ref game.DC2AIObj);
-            movepop = new AIMatrix(ref game.DC2AIObj);
-            changemil = new AIMatrix(ref game.DC2AIObj);
+            vegetationMap = new AIMatrix(ref game.DC2AIObj);
+            zoneMap = new AIMatrix(ref game.DC2AIObj);
+            miningMap = new AIMatrix(ref game.DC2AIObj);
+            heightMap = new AIMatrix(ref game.DC2AIObj);
             tempzone = new AIMatrix(ref game.DC2AIObj);
             varName = "VegetationMap";
             dat1 = game.Data.FindLibVar(ref varName, libname);
@@ -188,11 +187,11 @@ namespace WindowsApplication1
             {
                 for (v = 0; v <= maph; v++)
                 {
-                    changetech.Value[h, v] = (int)game.Data.MapObj[0].HexObj[h, v].GetHexLibVarValue(dat1);
-                    changetrade.Value[h, v] = (int)game.Data.MapObj[0].HexObj[h, v].GetHexLibVarValue(dat2);
-                    changemil.Value[h, v] = (int)game.Data.MapObj[0].HexObj[h, v].GetHexLibVarValue(dat3);
-                    movepop.Value[h, v] = (int)game.Data.MapObj[0].HexObj[h, v].GetHexLibVarValue(dataminemap);
-                    tempzone.Value[h, v] = (int)game.Data.MapObj[0].HexObj[h, v].GetHexLibVarValue(dat5);
+                    vegetationMap.Value[h, v] = game.Data.MapObj[0].HexObj[h, v].GetHexLibVarValue(dat1);
+                    zoneMap.Value[h, v] = game.Data.MapObj[0].HexObj[h, v].GetHexLibVarValue(dat2);
+                    heightMap.Value[h, v] = game.Data.MapObj[0].HexObj[h, v].GetHexLibVarValue(dat3);
+                    miningMap.Value[h, v] = game.Data.MapObj[0].HexObj[h, v].GetHexLibVarValue(dataminemap);
+                    tempzone.Value[h, v] = game.Data.MapObj[0].HexObj[h, v].GetHexLibVarValue(dat5);
                     if (tempzone.Value[h, v] > 0 & tempzone.Value[h, v] <= 3000)
                     {
                         game.Data.MapObj[0].HexObj[h, v].SetHexLibVarValue(origvar, 33);
@@ -204,32 +203,32 @@ namespace WindowsApplication1
             tradebase = 100;
             warfare = 0;
 
-            totpop = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            radiation = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            killed = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            starved = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            radiationDeaths = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            breachDeaths = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            lateBreachDeaths = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            lateRadiationDeaths = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            lateStarved = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            lateKilled = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            outcome3Count = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            outcome1Count = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            outcome2Count = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            outcome4Count = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            outcome5Count = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            zone = new bool[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            vegetationHexes = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            colonyScore = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            hubs = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            landscape44Count = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            hexCount = new int[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            for (xx = 1; xx <= (game.Data.StringListObj[lin1].Length); xx++)
+            totpop = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            radiation = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            killed = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            starved = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            radiationDeaths = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            breachDeaths = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            lateBreachDeaths = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            lateRadiationDeaths = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            lateStarved = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            lateKilled = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            colonyCount = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            hubCount = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            regrowthCount = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            raidCount = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            declineCount = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            zone = new bool[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            vegetationHexes = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            colonyScore = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            hubs = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            landscape44Count = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            hexCount = new int[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            for (xx = 1; xx <= (game.Data.StringListObj[zoneList].Length); xx++)
             {
-                dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].Data[xx, 0]));
-                zone[dat] = (int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].Data[xx, 1])) == 1;
-                if ((int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].Data[xx, 1])) == 1)
+                dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[zoneList].Data[xx, 0]));
+                zone[dat] = (int)Math.Round(Conversion.Val(game.Data.StringListObj[zoneList].Data[xx, 1])) == 1;
+                if ((int)Math.Round(Conversion.Val(game.Data.StringListObj[zoneList].Data[xx, 1])) == 1)
                 {
                     totpop[dat] = (int)Math.Round(Conversion.Val(game.Data.StringListObj[diswork].GetData(0, dat, 2)));
                     totpop[dat] = totpop[dat] + (int)Math.Round(Conversion.Val(game.Data.StringListObj[diswork].GetData(0, dat, 3)));
@@ -260,13 +259,13 @@ namespace WindowsApplication1
                 }
             }
 
-            neighbours = new SimpleList[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
-            otherNeighbours = new SimpleList[game.Data.StringListObj[lin1].GetHighestValue(0) + 1];
+            neighbours = new SimpleList[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
+            otherNeighbours = new SimpleList[game.Data.StringListObj[zoneList].GetHighestValue(0) + 1];
             for (h = 0; h <= mapw; h++)
             {
                 for (v = 0; v <= maph; v++)
                 {
-                    dat = changetrade.Value[h, v];
+                    dat = zoneMap.Value[h, v];
                     if (dat > 0)
                     {
                         hexCount[dat] = hexCount[dat] + 1;
@@ -275,7 +274,7 @@ namespace WindowsApplication1
                             landscape44Count[dat] = landscape44Count[dat] + 1;
                         }
 
-                        if (changetech.Value[h, v] > 4 & changetech.Value[h, v] < 10)
+                        if (vegetationMap.Value[h, v] > 4 & vegetationMap.Value[h, v] < 10)
                         {
                             vegetationHexes[dat] = vegetationHexes[dat] + 1;
                         }
@@ -305,7 +304,7 @@ namespace WindowsApplication1
                             neighbour = game.HandyFunctionsObj.HexNeighbour(h, v, 0, n);
                             if (neighbour.onmap)
                             {
-                                dat1 = changetrade.Value[neighbour.x, neighbour.y];
+                                dat1 = zoneMap.Value[neighbour.x, neighbour.y];
                                 if (dat1 > 0 && dat != dat1)
                                 {
                                     if (zone[dat1])
@@ -327,11 +326,11 @@ namespace WindowsApplication1
             }
 
             usedEvents = new SimpleList();
-            year = rand2;
+            year = startYear;
             eventFlags = new int[100];
-            while (year < rand3)
+            while (year < endYear)
             {
-                yearsPassed = year - rand2;
+                yearsPassed = year - startYear;
                 year = year + 10;
                 totalPop = 0;
                 techRatio = 0;
@@ -339,9 +338,9 @@ namespace WindowsApplication1
                 dat2 = 0;
                 dat3 = 0;
                 dat5 = 0;
-                for (xx = 1; xx <= game.Data.StringListObj[lin1].Length; xx++)
+                for (xx = 1; xx <= game.Data.StringListObj[zoneList].Length; xx++)
                 {
-                    dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].Data[xx, 0]));
+                    dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[zoneList].Data[xx, 0]));
                     if (totpop[dat] > 0)
                     {
                         dat1 = dat1 + (int)Math.Round(Conversion.Val(game.Data.StringListObj[diswork].GetData(0, dat, 2)));
@@ -353,45 +352,45 @@ namespace WindowsApplication1
 
                 techRatio = (int)Math.Round((double)(dat1 * 20 * 100) / (dat1 + dat2 + dat3));
                 totalPop = dat5;
-                if (IsNavalUnit && hexCount[dat] < 4)
+                if (navyEnabled && hexCount[dat] < 4)
                 {
                     techRatio = 0;
                 }
 
-                game.Data.StringListObj[debateissues].AddRow(game.Data.StringListObj[debateissues].Length);
-                count = game.Data.StringListObj[debateissues].Length;
-                game.Data.StringListObj[debateissues].Data[count, 0] = year.ToString();
+                game.Data.StringListObj[historyList].AddRow(game.Data.StringListObj[historyList].Length);
+                count = game.Data.StringListObj[historyList].Length;
+                game.Data.StringListObj[historyList].Data[count, 0] = year.ToString();
                 dat = totalPop * 10;
-                game.Data.StringListObj[debateissues].Data[count, 1] = ".............Pop=" + dat.ToString() + "K. TechBase=" + techbase.ToString() + "%, TradeBase=" + tradebase.ToString() + "%, Warfare=" + warfare.ToString() + "%";
-                game.Data.StringListObj[debateissues].Data[count, 2] = "2";
+                game.Data.StringListObj[historyList].Data[count, 1] = ".............Pop=" + dat.ToString() + "K. TechBase=" + techbase.ToString() + "%, TradeBase=" + tradebase.ToString() + "%, Warfare=" + warfare.ToString() + "%";
+                game.Data.StringListObj[historyList].Data[count, 2] = "2";
                 kia = 0;
                 breaches = 0;
                 radiationTotal = 0;
                 starvation = 0;
                 extraEvents = (int)Math.Round(Conversion.Val(game.Data.StringListObj[features].GetData(0, 58, 2)));
                 candidates = new SimpleList();
-                if (year + 10 < rand3)
+                if (year + 10 < endYear)
                 {
-                    for (xx = 0; xx <= game.Data.StringListObj[quakes].Length; xx++)
+                    for (xx = 0; xx <= game.Data.StringListObj[eventList].Length; xx++)
                     {
-                        eventId = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 0]));
+                        eventId = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 0]));
                         if (usedEvents.FindNr(eventId, -1, -1, -1, -1, -1) == -1)
                         {
-                            flag1 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 7]));
-                            flag1Weight = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 9]));
-                            flag2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 10]));
-                            flag2Weight = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 12]));
-                            baseChance = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 13]));
-                            minYear = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 16]));
-                            maxYear = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 17]));
-                            minTech = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 18]));
-                            maxTech = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 19]));
-                            minTrade = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 20]));
-                            maxTrade = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 21]));
-                            requiredFlag = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 22]));
-                            requiredMin = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 23]));
-                            requiredMax = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 24]));
-                            extraMode = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 25]));
+                            flag1 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 7]));
+                            flag1Weight = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 9]));
+                            flag2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 10]));
+                            flag2Weight = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 12]));
+                            baseChance = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 13]));
+                            minYear = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 16]));
+                            maxYear = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 17]));
+                            minTech = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 18]));
+                            maxTech = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 19]));
+                            minTrade = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 20]));
+                            maxTrade = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 21]));
+                            requiredFlag = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 22]));
+                            requiredMin = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 23]));
+                            requiredMax = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 24]));
+                            extraMode = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 25]));
                             weight = 0;
                             if (yearsPassed >= minYear & yearsPassed <= maxYear && techbase >= minTech & techbase <= maxTech && tradebase >= minTrade & tradebase <= maxTrade)
                             {
@@ -434,17 +433,17 @@ namespace WindowsApplication1
                 {
                     xx = candidates.Data1[0];
                     eventId = candidates.Id[0];
-                    eventText = game.Data.StringListObj[quakes].Data[xx, 2];
-                    techLoss = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 3]));
-                    popLoss = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 4]));
-                    tradeLoss = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 5]));
-                    warfareGain = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 6]));
-                    flag1 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 7]));
-                    flag1Add = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 8]));
-                    flag2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 10]));
-                    flag2Add = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 11]));
-                    zonePercent = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 14]));
-                    radiationGain = (int)Math.Round(Conversion.Val(game.Data.StringListObj[quakes].Data[xx, 15]));
+                    eventText = game.Data.StringListObj[eventList].Data[xx, 2];
+                    techLoss = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 3]));
+                    popLoss = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 4]));
+                    tradeLoss = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 5]));
+                    warfareGain = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 6]));
+                    flag1 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 7]));
+                    flag1Add = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 8]));
+                    flag2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 10]));
+                    flag2Add = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 11]));
+                    zonePercent = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 14]));
+                    radiationGain = (int)Math.Round(Conversion.Val(game.Data.StringListObj[eventList].Data[xx, 15]));
                     usedEvents.Add(eventId, 1, 0, 0, 0, 0, 0, true, false);
                     if (flag1 > 0)
                     {
@@ -465,7 +464,7 @@ namespace WindowsApplication1
                     if (popLoss > 0)
                     {
                         candidates = new SimpleList();
-                        dat = game.Data.StringListObj[lin1].GetHighestValue(0);
+                        dat = game.Data.StringListObj[zoneList].GetHighestValue(0);
                         for (xx = 0; xx <= dat; xx++)
                         {
                             if (totpop[xx] > 0)
@@ -576,11 +575,11 @@ namespace WindowsApplication1
 
                     if (eventText.Length > 0)
                     {
-                        game.Data.StringListObj[debateissues].AddRow(game.Data.StringListObj[debateissues].Length);
-                        count = game.Data.StringListObj[debateissues].Length;
-                        game.Data.StringListObj[debateissues].Data[count, 0] = (year + DrawMod.RandyNumber.Next(0, 9)).ToString();
-                        game.Data.StringListObj[debateissues].Data[count, 1] = eventText;
-                        game.Data.StringListObj[debateissues].Data[count, 2] = "1";
+                        game.Data.StringListObj[historyList].AddRow(game.Data.StringListObj[historyList].Length);
+                        count = game.Data.StringListObj[historyList].Length;
+                        game.Data.StringListObj[historyList].Data[count, 0] = (year + DrawMod.RandyNumber.Next(0, 9)).ToString();
+                        game.Data.StringListObj[historyList].Data[count, 1] = eventText;
+                        game.Data.StringListObj[historyList].Data[count, 2] = "1";
                     }
                 }
 
@@ -637,13 +636,13 @@ namespace WindowsApplication1
                         techbase = 0;
                     }
 
-                    for (xx = 1; xx <= game.Data.StringListObj[lin1].Length; xx++)
+                    for (xx = 1; xx <= game.Data.StringListObj[zoneList].Length; xx++)
                     {
-                        dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].Data[xx, 0]));
+                        dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[zoneList].Data[xx, 0]));
                         if (totpop[dat] > 0)
                         {
                             dat1 = (int)Math.Round(totpop[dat] * starvePct / 100d);
-                            if (totpop[dat] <= 5 + reste * 10)
+                            if (totpop[dat] <= 5 + restPopulation * 10)
                             {
                                 dat1 = 0;
                             }
@@ -679,9 +678,9 @@ namespace WindowsApplication1
                     warfare = 0;
                 }
 
-                for (xx = 1; xx <= game.Data.StringListObj[lin1].Length; xx++)
+                for (xx = 1; xx <= game.Data.StringListObj[zoneList].Length; xx++)
                 {
-                    dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].Data[xx, 0]));
+                    dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[zoneList].Data[xx, 0]));
                     if (totpop[dat] > 0)
                     {
                         dat1 = radiation[dat];
@@ -693,7 +692,7 @@ namespace WindowsApplication1
                         }
 
                         dat3 = (int)Math.Round(totpop[dat] * dat2 / 100d);
-                        if (totpop[dat] > 5 + reste * 4)
+                        if (totpop[dat] > 5 + restPopulation * 4)
                         {
                             totpop[dat] = totpop[dat] - dat3;
                         }
@@ -745,7 +744,7 @@ namespace WindowsApplication1
                                 dat3 = (int)Math.Round(dat3 / 2d);
                             }
 
-                            if (totpop[dat] > 5 + reste * 10)
+                            if (totpop[dat] > 5 + restPopulation * 10)
                             {
                                 totpop[dat] = totpop[dat] - dat3;
                             }
@@ -841,7 +840,7 @@ namespace WindowsApplication1
 
                             if (collapse == 0 & migration == 0)
                             {
-                                weight2 = (int)Math.Round(vegetationHexes[dat] * 2 * ((7d + Math.Sqrt(outcome2Count[dat])) / 10d));
+                                weight2 = (int)Math.Round(vegetationHexes[dat] * 2 * ((7d + Math.Sqrt(regrowthCount[dat])) / 10d));
                                 if (generalmode >= 0)
                                 {
                                     weight2 = (int)Math.Round(weight2 * ((generalmode + 2) * 1 / 10d));
@@ -883,7 +882,7 @@ namespace WindowsApplication1
                             {
                                 for (n = 0; n <= neighbours[dat].Counter; n++)
                                 {
-                                    weight4 = weight4 + (int)Math.Round(totpop[neighbours[dat].Id[n]] * (1d + Math.Sqrt(outcome4Count[dat]) / 10d));
+                                    weight4 = weight4 + (int)Math.Round(totpop[neighbours[dat].Id[n]] * (1d + Math.Sqrt(raidCount[dat]) / 10d));
                                 }
 
                                 weight4 = (int)Math.Round(weight4 / (double)(neighbours[dat].Counter + 1));
@@ -1003,7 +1002,7 @@ namespace WindowsApplication1
                                     dat3 = 1;
                                 }
 
-                                if (totpop[dat] > 10 + reste * 10)
+                                if (totpop[dat] > 10 + restPopulation * 10)
                                 {
                                     totpop[dat] = totpop[dat] - dat3;
                                 }
@@ -1031,15 +1030,15 @@ namespace WindowsApplication1
                                     hubs[dat] = 0;
                                 }
 
-                                outcome1Count[dat] = outcome1Count[dat] + 1;
+                                hubCount[dat] = hubCount[dat] + 1;
                             }
                             else if (dat1 == 2)
                             {
-                                outcome2Count[dat] = outcome2Count[dat] + 1;
+                                regrowthCount[dat] = regrowthCount[dat] + 1;
                             }
                             else if (dat1 == 3)
                             {
-                                outcome3Count[dat] = outcome3Count[dat] + 1;
+                                colonyCount[dat] = colonyCount[dat] + 1;
                                 colonyScore[dat] = colonyScore[dat] - (int)Math.Round(totpop[dat] / 20d);
                                 colonyScore[dat] = colonyScore[dat] - 1;
                                 if (0 > colonyScore[dat])
@@ -1061,12 +1060,12 @@ namespace WindowsApplication1
                                     }
                                 }
 
-                                outcome4Count[dat] = outcome4Count[dat] + 1;
+                                raidCount[dat] = raidCount[dat] + 1;
                             }
                             else if (dat1 == 5)
                             {
                                 dat3 = (int)Math.Round(totpop[dat] * .2f);
-                                if (totpop[dat] > 3 + reste * 5)
+                                if (totpop[dat] > 3 + restPopulation * 5)
                                 {
                                     totpop[dat] = totpop[dat] - dat3;
                                 }
@@ -1076,10 +1075,10 @@ namespace WindowsApplication1
                                 }
 
                                 lateKilled[dat] = lateKilled[dat] + dat3;
-                                outcome5Count[dat] = outcome5Count[dat] + 1;
+                                declineCount[dat] = declineCount[dat] + 1;
                             }
 
-                            if (changed & year < rand3 - 20)
+                            if (changed & year < endYear - 20)
                             {
                                 chanceLimit = 90;
                                 if (migration == 1)
@@ -1105,11 +1104,11 @@ namespace WindowsApplication1
                     }
                 }
 
-                game.Data.StringListObj[debateissues].AddRow(game.Data.StringListObj[debateissues].Length);
-                count = game.Data.StringListObj[debateissues].Length;
-                game.Data.StringListObj[debateissues].Data[count, 0] = year.ToString();
-                game.Data.StringListObj[debateissues].Data[count, 1] = ".................... KIA=" + (kia * 10).ToString() + "K, Starvation=" + (starvation * 10).ToString() + "K, Breaches=" + (breaches * 10).ToString() + "K, Radiation=" + (radiationTotal * 10).ToString() + "K.";
-                game.Data.StringListObj[debateissues].Data[count, 2] = "3";
+                game.Data.StringListObj[historyList].AddRow(game.Data.StringListObj[historyList].Length);
+                count = game.Data.StringListObj[historyList].Length;
+                game.Data.StringListObj[historyList].Data[count, 0] = year.ToString();
+                game.Data.StringListObj[historyList].Data[count, 1] = ".................... KIA=" + (kia * 10).ToString() + "K, Starvation=" + (starvation * 10).ToString() + "K, Breaches=" + (breaches * 10).ToString() + "K, Radiation=" + (radiationTotal * 10).ToString() + "K.";
+                game.Data.StringListObj[historyList].Data[count, 2] = "3";
             }
 
             again = true;
@@ -1119,9 +1118,9 @@ namespace WindowsApplication1
                 popSum = 0;
                 zonesHit = 0;
                 zonesAlive = 0;
-                for (xx = 1; xx <= game.Data.StringListObj[lin1].Length; xx++)
+                for (xx = 1; xx <= game.Data.StringListObj[zoneList].Length; xx++)
                 {
-                    dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].Data[xx, 0]));
+                    dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[zoneList].Data[xx, 0]));
                     if (lateKilled[dat] > 0 | lateStarved[dat] > 0 | lateRadiationDeaths[dat] > 0 | lateBreachDeaths[dat] > 0 && 100 * landscape44Count[dat] / (double)hexCount[dat] < 66)
                     {
                         zonesHit = zonesHit + 1;
@@ -1137,9 +1136,9 @@ namespace WindowsApplication1
                 if (zonesHit > 0 & dat1 < 100 | zonesAlive + 1 < zonesHit * 0.8)
                 {
                     again = true;
-                    for (xx = 1; xx <= game.Data.StringListObj[lin1].Length; xx++)
+                    for (xx = 1; xx <= game.Data.StringListObj[zoneList].Length; xx++)
                     {
-                        dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].Data[xx, 0]));
+                        dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[zoneList].Data[xx, 0]));
                         if (lateKilled[dat] > 0 | lateStarved[dat] > 0 | lateRadiationDeaths[dat] > 0 | lateBreachDeaths[dat] > 0 && DrawMod.RandyNumber.Next(0, 100) > 66 && 100 * landscape44Count[dat] / (double)hexCount[dat] < DrawMod.RandyNumber.Next(0, 67))
                         {
                             totpop[dat] = totpop[dat] + 1;
@@ -1148,35 +1147,35 @@ namespace WindowsApplication1
                 }
             }
 
-            researchers = (int)Math.Round(Conversion.Val(game.Data.StringListObj[lin].GetData(0, 42, 2)));
-            for (xx = 1; xx <= (game.Data.StringListObj[lin1].Length); xx++)
+            researchers = (int)Math.Round(Conversion.Val(game.Data.StringListObj[planetFeatures].GetData(0, 42, 2)));
+            for (xx = 1; xx <= (game.Data.StringListObj[zoneList].Length); xx++)
             {
-                dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].Data[xx, 0]));
-                golden = 100;
+                dat = (int)Math.Round(Conversion.Val(game.Data.StringListObj[zoneList].Data[xx, 0]));
+                radiationPercent = 100;
                 if (researchers < 10)
                 {
-                    golden = 0;
+                    radiationPercent = 0;
                 }
                 else if (researchers < 20)
                 {
-                    golden = DrawMod.RandyNumber.Next(50, 100);
+                    radiationPercent = DrawMod.RandyNumber.Next(50, 100);
                 }
                 else if (researchers < 30)
                 {
-                    golden = DrawMod.RandyNumber.Next(75, 125);
+                    radiationPercent = DrawMod.RandyNumber.Next(75, 125);
                 }
                 else
                 {
-                    golden = DrawMod.RandyNumber.Next(100, 150);
+                    radiationPercent = DrawMod.RandyNumber.Next(100, 150);
                 }
 
-                if (golden < 0)
+                if (radiationPercent < 0)
                 {
-                    golden = 0;
+                    radiationPercent = 0;
                 }
 
-                game.Data.StringListObj[lin1].SetData(0, dat, 4, totpop[dat] * 100, false);
-                game.Data.StringListObj[lin1].SetData(0, dat, 5, (int)Math.Round(radiation[dat] * golden / (double)100), false);
+                game.Data.StringListObj[zoneList].SetData(0, dat, 4, totpop[dat] * 100, false);
+                game.Data.StringListObj[zoneList].SetData(0, dat, 5, (int)Math.Round(radiation[dat] * radiationPercent / (double)100), false);
                 game.Data.StringListObj[diswork].SetData(0, dat, 7, killed[dat], false);
                 game.Data.StringListObj[diswork].SetData(0, dat, 8, starved[dat], false);
                 game.Data.StringListObj[diswork].SetData(0, dat, 18, radiationDeaths[dat], false);
@@ -1185,15 +1184,15 @@ namespace WindowsApplication1
                 game.Data.StringListObj[diswork].SetData(0, dat, 10, lateStarved[dat], false);
                 game.Data.StringListObj[diswork].SetData(0, dat, 20, lateRadiationDeaths[dat], false);
                 game.Data.StringListObj[diswork].SetData(0, dat, 19, lateBreachDeaths[dat], false);
-                game.Data.StringListObj[diswork].SetData(0, dat, 11, outcome3Count[dat], false);
-                game.Data.StringListObj[diswork].SetData(0, dat, 12, outcome1Count[dat], false);
-                game.Data.StringListObj[diswork].SetData(0, dat, 13, outcome4Count[dat], false);
-                game.Data.StringListObj[diswork].SetData(0, dat, 14, outcome2Count[dat], false);
-                game.Data.StringListObj[diswork].SetData(0, dat, 15, outcome5Count[dat], false);
+                game.Data.StringListObj[diswork].SetData(0, dat, 11, colonyCount[dat], false);
+                game.Data.StringListObj[diswork].SetData(0, dat, 12, hubCount[dat], false);
+                game.Data.StringListObj[diswork].SetData(0, dat, 13, raidCount[dat], false);
+                game.Data.StringListObj[diswork].SetData(0, dat, 14, regrowthCount[dat], false);
+                game.Data.StringListObj[diswork].SetData(0, dat, 15, declineCount[dat], false);
             }
 
-            game.Data.StringListObj[features].SetData(0, 13, 2, rand3, false);
-            game.Data.StringListObj[features].SetData(0, 14, 2, rand3, false);
+            game.Data.StringListObj[features].SetData(0, 13, 2, endYear, false);
+            game.Data.StringListObj[features].SetData(0, 14, 2, endYear, false);
             varName = "Zones";
             dat2 = game.Data.FindLibVar(ref varName, dataLib);
             varName = "rad";
@@ -1203,8 +1202,8 @@ namespace WindowsApplication1
             {
                 for (v = 0; v <= maph; v++)
                 {
-                    i = (int)game.Data.MapObj[0].HexObj[h, v].GetHexLibVarValue(dat2);
-                    j = (int)Math.Round(Conversion.Val(game.Data.StringListObj[lin1].GetData(0, i, 5)));
+                    i = game.Data.MapObj[0].HexObj[h, v].GetHexLibVarValue(dat2);
+                    j = (int)Math.Round(Conversion.Val(game.Data.StringListObj[zoneList].GetData(0, i, 5)));
                     if (researchers <= 0)
                         j = (int)Math.Round(j / 8d) - 10;
                     if (researchers <= 0)
