@@ -24,7 +24,7 @@ namespace WindowsApplication1
         // The story screen's random generator (the story seeds it).
         public Random localRA;
         // The temp variables as the last story screen left them.
-        public StringListClass cacheFlaggy;
+        public StringListClass lastStoryTempVars;
         // The computer faction.
         public RepublicaClass republicaObj;
 

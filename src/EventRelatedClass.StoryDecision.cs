@@ -45,10 +45,12 @@ namespace WindowsApplication1
             int adviceListId, extraChoiceListId, regimeKeyListId, regimeVarListId, tradeListId, groupListId, storyHelpListId, storyExtraListId;
             int characterListId, characterVarListId, zoneListId, historicalUnitListId, unitListId, organisationListId, orgTypeListId, tempVarListId, logicListId;
             string introText, targetCharName;
-            int tempInt, tempInt2, bestChoiceId = 0, bestWeight = 0, regimeValue, effectWeight, effectValue = 0, picLib, picNr, picId;
-            int auxInt1, auxInt2, auxInt3, targetRelIncr, targetRelDecr, repeatNr, hasRelChange;
+            int bestChoiceId = 0, bestWeight = 0, regimeValue, effectWeight, effectValue = 0, picLib, picNr, picId;
+            int relIncr, relDecr, charRelIncr, charRelDecr, targetRelIncr, targetRelDecr, repeatNr, hasRelChange;
+            int targetRel, targetMajor, cultureId, culture, targetRegimeId, orgType, orgCategory, targetCharId, optionNr;
+            int previousJobRound, previousJobType, previousJobSpecific, conditionValue, startPos, endPos, bonusEnd, bonusValue, skillTotal, changeScore;
             SimpleList rawChanges;
-            int screenIsNarroweInt = 0;
+            int screenIsNarrow = 0;
             int overrideCharId = 0;
             SimpleStringList talkOptions;
             string workText, keyText, valueText;
@@ -74,7 +76,7 @@ namespace WindowsApplication1
             string effectKey;
             int targetRegimeNr2;
             SimpleStringList regimeProfile;
-            string topKey, fistKey, fistKey2;
+            string topKey;
             SimpleList compuChanges;
             int charRole, textX;
             bool lineBreak, wrapped;
@@ -99,7 +101,7 @@ namespace WindowsApplication1
             }
             if (game.ScreenWidth <= 1340)
             {
-                screenIsNarroweInt = 1;
+                screenIsNarrow = 1;
             }
             ioListId = CheckStringlistID("SE_IO", 158, 0, 0);
             sourceRegimeId = game.Data.RegimeObj[game.Data.Turn].id;
@@ -149,7 +151,7 @@ namespace WindowsApplication1
                 }
             }
             game.EventRelatedObj.localRA = new Random(game.Data.Round * 10 + game.Data.Turn + storyId + instance1id + instance2id + game.Data.GameID);
-            tempInt = game.EventRelatedObj.localRA.Next(0, 100);
+            game.EventRelatedObj.localRA.Next(0, 100);
             btn_y = 30;
             charId = -1;
             notAvailable = false;
@@ -162,13 +164,13 @@ namespace WindowsApplication1
                 {
                     game.Data.StringListObj[tempVarListId].SetData(0, "SOURCEREGIMEID", 1, sourceRegimeId, true);
                     game.Data.StringListObj[tempVarListId].SetData(0, "TARGETREGIMEID", 1, game.Data.RegimeObj[targetRegimeNr].id, true);
-                    tempInt = game.Data.RegimeObj[game.Data.Turn].RegimeRel[targetRegimeNr];
-                    tempInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeListId].GetData(0, game.Data.RegimeObj[targetRegimeNr].id, 1)));
-                    if (tempInt == 0 & tempInt2 == 2 & (int)Math.Round(Conversion.Val(game.Data.StringListObj[diplomacyListId].GetData3(0, sourceRegimeId, 1, game.Data.RegimeObj[targetRegimeNr].id, 2, "dipClear", 3))) < 1)
+                    targetRel = game.Data.RegimeObj[game.Data.Turn].RegimeRel[targetRegimeNr];
+                    targetMajor = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeListId].GetData(0, game.Data.RegimeObj[targetRegimeNr].id, 1)));
+                    if (targetRel == 0 & targetMajor == 2 & (int)Math.Round(Conversion.Val(game.Data.StringListObj[diplomacyListId].GetData3(0, sourceRegimeId, 1, game.Data.RegimeObj[targetRegimeNr].id, 2, "dipClear", 3))) < 1)
                     {
                         game.Data.StringListObj[tempVarListId].SetData(0, "TARGETWAR", 1, 0, true);
                     }
-                    else if (tempInt == 0)
+                    else if (targetRel == 0)
                     {
                         game.Data.StringListObj[tempVarListId].SetData(0, "TARGETWAR", 1, 1, true);
                     }
@@ -178,44 +180,40 @@ namespace WindowsApplication1
                     }
                     if (game.Data.StringListObj[regimeListId].Width >= 13)
                     {
-                        tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeListId].GetData(0, game.Data.RegimeObj[targetRegimeNr].id, 13)));
-                        game.Data.StringListObj[tempVarListId].SetData(0, "TARGETREGIMEAIID", 1, tempInt, true);
+                        game.Data.StringListObj[tempVarListId].SetData(0, "TARGETREGIMEAIID", 1, (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeListId].GetData(0, game.Data.RegimeObj[targetRegimeNr].id, 13))), true);
                     }
-                    tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeListId].GetData(0, game.Data.RegimeObj[targetRegimeNr].id, 1)));
-                    game.Data.StringListObj[tempVarListId].SetData(0, "TARGETMAJOR", 1, tempInt, true);
-                    tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeListId].GetData(0, game.Data.RegimeObj[targetRegimeNr].id, 2)));
+                    targetMajor = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeListId].GetData(0, game.Data.RegimeObj[targetRegimeNr].id, 1)));
+                    game.Data.StringListObj[tempVarListId].SetData(0, "TARGETMAJOR", 1, targetMajor, true);
+                    cultureId = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeListId].GetData(0, game.Data.RegimeObj[targetRegimeNr].id, 2)));
                     cultureListId = game.HandyFunctionsObj.GetStringListByID(CheckStringlistID(libName, 306, 0, 0));
-                    tempInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[cultureListId].GetData(0, tempInt, 1)));
+                    culture = (int)Math.Round(Conversion.Val(game.Data.StringListObj[cultureListId].GetData(0, cultureId, 1)));
                     subCulture = 0;
                     if ((int)Math.Round(Conversion.Val(game.Data.Designer)) >= 199)
                     {
-                        subCulture = (int)Math.Round(Conversion.Val(game.Data.StringListObj[cultureListId].GetData(0, tempInt, 6)));
+                        subCulture = (int)Math.Round(Conversion.Val(game.Data.StringListObj[cultureListId].GetData(0, cultureId, 6)));
                     }
-                    game.Data.StringListObj[tempVarListId].SetData(0, "TARGETCULTURE", 1, tempInt2, true);
+                    game.Data.StringListObj[tempVarListId].SetData(0, "TARGETCULTURE", 1, culture, true);
                     game.Data.StringListObj[tempVarListId].SetData(0, "TARGETSUBCULTURE", 1, subCulture, true);
-                    game.Data.StringListObj[tempVarListId].SetData(0, "TARGETCULTUREID", 1, tempInt, true);
-                    tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeListId].GetData(0, sourceRegimeId, 2)));
-                    tempInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[cultureListId].GetData(0, tempInt, 1)));
-                    game.Data.StringListObj[tempVarListId].SetData(0, "CULTURE", 1, tempInt2, true);
-                    game.Data.StringListObj[tempVarListId].SetData(0, "CULTUREID", 1, tempInt, true);
-                    tempInt = targetRegimeNr;
-                    game.Data.StringListObj[tempVarListId].SetData(0, "TARGETREGIMESLOT", 1, tempInt, true);
-                    tempInt = game.Data.Turn;
-                    game.Data.StringListObj[tempVarListId].SetData(0, "SOURCEREGIMESLOT", 1, tempInt, true);
-                    tempInt = instance2id;
-                    game.Data.StringListObj[tempVarListId].SetData(0, "SOURCEZONEID", 1, tempInt, true);
-                    stringTemp = game.Data.StringListObj[zoneListId].GetData(0, tempInt, 7);
+                    game.Data.StringListObj[tempVarListId].SetData(0, "TARGETCULTUREID", 1, cultureId, true);
+                    cultureId = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeListId].GetData(0, sourceRegimeId, 2)));
+                    culture = (int)Math.Round(Conversion.Val(game.Data.StringListObj[cultureListId].GetData(0, cultureId, 1)));
+                    game.Data.StringListObj[tempVarListId].SetData(0, "CULTURE", 1, culture, true);
+                    game.Data.StringListObj[tempVarListId].SetData(0, "CULTUREID", 1, cultureId, true);
+                    game.Data.StringListObj[tempVarListId].SetData(0, "TARGETREGIMESLOT", 1, targetRegimeNr, true);
+                    game.Data.StringListObj[tempVarListId].SetData(0, "SOURCEREGIMESLOT", 1, game.Data.Turn, true);
+                    game.Data.StringListObj[tempVarListId].SetData(0, "SOURCEZONEID", 1, instance2id, true);
+                    stringTemp = game.Data.StringListObj[zoneListId].GetData(0, instance2id, 7);
                     game.Data.StringListObj[tempVarListId].SetData(0, "SOURCEZONENAME", 1, stringTemp, true);
                     stringTemp = game.Data.RegimeObj[game.Data.Turn].Name;
                     game.Data.StringListObj[tempVarListId].SetData(0, "SOURCEREGIMENAME", 1, stringTemp, true);
                     stringTemp = game.Data.RegimeObj[targetRegimeNr].Name;
                     game.Data.StringListObj[tempVarListId].SetData(0, "TARGETREGIMENAME", 1, stringTemp, true);
                     game.Data.StringListObj[tempVarListId].SetData(0, "TARGETNATIONNAME", 1, stringTemp, true);
-                    tempInt = Helper_GetCharacterId(instance1id, 11, instance1id, 0, -1);
-                    if (tempInt > 0)
+                    leaderCharId = Helper_GetCharacterId(instance1id, 11, instance1id, 0, -1);
+                    if (leaderCharId > 0)
                     {
-                        stringTemp = game.Data.StringListObj[characterListId].GetData(0, tempInt, 4);
-                        prompt = Helper_GetCharacterJobTitle(tempInt, false, false);
+                        stringTemp = game.Data.StringListObj[characterListId].GetData(0, leaderCharId, 4);
+                        prompt = Helper_GetCharacterJobTitle(leaderCharId, false, false);
                         game.Data.StringListObj[tempVarListId].SetData(0, "TARGETLEADER", 1, prompt, true);
                     }
                     else
@@ -237,10 +235,10 @@ namespace WindowsApplication1
             }
             else
             {
-                tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[tempVarListId].GetData(0, "TARGETREGIMEID", 1)));
-                if (tempInt > 0)
+                targetRegimeId = (int)Math.Round(Conversion.Val(game.Data.StringListObj[tempVarListId].GetData(0, "TARGETREGIMEID", 1)));
+                if (targetRegimeId > 0)
                 {
-                    regimeNr = game.HandyFunctionsObj.GetRegimeByID(tempInt);
+                    regimeNr = game.HandyFunctionsObj.GetRegimeByID(targetRegimeId);
                     if (regimeNr > -1)
                     {
                         stringTemp = game.Data.RegimeObj[regimeNr].Name;
@@ -251,8 +249,8 @@ namespace WindowsApplication1
 
             if (dataReference == 1)
             {
-                tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[organisationListId].GetData(0, instance1id, 1)));
-                stringTemp = game.Data.StringListObj[orgTypeListId].GetData(0, tempInt, 1);
+                orgType = (int)Math.Round(Conversion.Val(game.Data.StringListObj[organisationListId].GetData(0, instance1id, 1)));
+                stringTemp = game.Data.StringListObj[orgTypeListId].GetData(0, orgType, 1);
                 game.Data.StringListObj[tempVarListId].SetData(0, "ORGNAME", 1, stringTemp, true);
             }
             if (dataReference == 3)
@@ -324,19 +322,18 @@ namespace WindowsApplication1
                 if (dataReference == 4)
                 {
                     charId = instance1id;
-                    tempInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[characterListId].GetData(0, charId, 26)));
-                    if (tempInt2 == game.Data.RegimeObj[game.Data.Turn].id)
+                    if ((int)Math.Round(Conversion.Val(game.Data.StringListObj[characterListId].GetData(0, charId, 26))) == game.Data.RegimeObj[game.Data.Turn].id)
                     {
                         notAvailable = true;
                     }
-                    auxInt1 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[characterVarListId].GetData2(0, charId, 1, "previousJobRound", 2)));
-                    if (auxInt1 == game.Data.Round)
+                    previousJobRound = (int)Math.Round(Conversion.Val(game.Data.StringListObj[characterVarListId].GetData2(0, charId, 1, "previousJobRound", 2)));
+                    if (previousJobRound == game.Data.Round)
                     {
-                        auxInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[characterVarListId].GetData2(0, charId, 1, "previousJobType", 2)));
-                        auxInt3 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[characterVarListId].GetData2(0, charId, 1, "previousJobSpecific", 2)));
+                        previousJobType = (int)Math.Round(Conversion.Val(game.Data.StringListObj[characterVarListId].GetData2(0, charId, 1, "previousJobType", 2)));
+                        previousJobSpecific = (int)Math.Round(Conversion.Val(game.Data.StringListObj[characterVarListId].GetData2(0, charId, 1, "previousJobSpecific", 2)));
                         jobType = (int)Math.Round(Conversion.Val(game.Data.StringListObj[characterListId].GetData(0, charId, 6)));
                         jobSpecific = (int)Math.Round(Conversion.Val(game.Data.StringListObj[characterListId].GetData(0, charId, 7)));
-                        if (!(jobType == auxInt2 & jobSpecific == auxInt3))
+                        if (!(jobType == previousJobType & jobSpecific == previousJobSpecific))
                         {
                             notAvailable = true;
                         }
@@ -354,7 +351,7 @@ namespace WindowsApplication1
                         {
                             charId = Helper_GetCharacterId(sourceRegimeId, 8, 0, 0, -1);
                         }
-                        btn_y = Helper_TextIntro(introText, 5, instance1id, screenIsNarroweInt);
+                        btn_y = Helper_TextIntro(introText, 5, instance1id, screenIsNarrow);
                     }
                     else
                     {
@@ -418,8 +415,7 @@ namespace WindowsApplication1
                     if (prompt.Length > 1)
                     {
                         nullRandom = null;
-                        tempInt = CheckLogicStringStart(game.Data.StringListObj[logicListId].ID, game.Data.StringListObj[tempVarListId].ID, prompt, 0, ref nullRandom);
-                        if (tempInt < 1)
+                        if (CheckLogicStringStart(game.Data.StringListObj[logicListId].ID, game.Data.StringListObj[tempVarListId].ID, prompt, 0, ref nullRandom) < 1)
                         {
                             conditionOk = false;
                         }
@@ -438,8 +434,7 @@ namespace WindowsApplication1
                             talkOptions.Add(labelText, rowWeight, rowData, 0, 0, 0, 0, true, false);
                             if (Strings.InStr(labelText.ToLower(), "<TRADEID>".ToLower(), CompareMethod.Binary) > 0)
                             {
-                                tempInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[tempVarListId].GetData(0, "TRADEID", 1)));
-                                if (tempInt2 < 1)
+                                if ((int)Math.Round(Conversion.Val(game.Data.StringListObj[tempVarListId].GetData(0, "TRADEID", 1))) < 1)
                                 {
                                     notAvailable = true;
                                 }
@@ -466,27 +461,27 @@ namespace WindowsApplication1
                     }
                     if ((talkOptions.Counter == -1 | !conditionOk) & sameWeightOptions.Counter > -1)
                     {
-                        tempInt = Helper_GetCharacterTalkCode(sameWeightOptions, charId);
+                        talkCode = Helper_GetCharacterTalkCode(sameWeightOptions, charId);
                         currentWeight = -1;
-                        if (tempInt > -1)
+                        if (talkCode > -1)
                         {
-                            tempInt2 = sameWeightOptions.FindWeight(tempInt);
+                            optionNr = sameWeightOptions.FindWeight(talkCode);
                             if (prompt.Length > 0)
                             {
                                 prompt += " ";
                             }
-                            prompt += sameWeightOptions.Id[tempInt2];
+                            prompt += sameWeightOptions.Id[optionNr];
                         }
                         sameWeightOptions = new SimpleStringList();
                     }
                 }
             }
-            tempInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[tempVarListId].GetData(0, "TARGETCHARID", 1)));
+            targetCharId = (int)Math.Round(Conversion.Val(game.Data.StringListObj[tempVarListId].GetData(0, "TARGETCHARID", 1)));
             targetCharName = "";
-            if (tempInt2 > 0)
+            if (targetCharId > 0)
             {
-                workText = game.EventRelatedObj.Helper_GetCharacterJobTitle(tempInt2, false, false);
-                keyText = game.Data.StringListObj[characterListId].GetData(0, tempInt2, 4);
+                workText = game.EventRelatedObj.Helper_GetCharacterJobTitle(targetCharId, false, false);
+                keyText = game.Data.StringListObj[characterListId].GetData(0, targetCharId, 4);
                 workText = workText + " " + keyText;
                 targetCharName = keyText;
                 game.Data.StringListObj[tempVarListId].SetData(0, "TARGETCHARNAME", 1, workText, true);
@@ -496,12 +491,12 @@ namespace WindowsApplication1
             {
                 if (dataReference <= 0)
                 {
-                    btn_y = Helper_TextIntro(introText, 0, -1, screenIsNarroweInt);
+                    btn_y = Helper_TextIntro(introText, 0, -1, screenIsNarrow);
                     charId = Helper_GetCharacterId(sourceRegimeId, 8, 0, 0, -1);
                 }
                 if (dataReference == 1)
                 {
-                    btn_y = Helper_TextIntro(introText, 1, instance1id, screenIsNarroweInt);
+                    btn_y = Helper_TextIntro(introText, 1, instance1id, screenIsNarrow);
                     charId = Helper_GetCharacterId(sourceRegimeId, 5, instance1id, 0, -1);
                 }
                 if (dataReference == 2)
@@ -515,27 +510,27 @@ namespace WindowsApplication1
                     if (orgCharId > 0)
                     {
                         charId = Helper_GetCharacterId(sourceRegimeId, 5, orgCharId, -1, -1);
-                        btn_y = Helper_TextIntro(introText, 1, orgCharId, screenIsNarroweInt);
+                        btn_y = Helper_TextIntro(introText, 1, orgCharId, screenIsNarrow);
                     }
                     else if (charId < 1)
                     {
-                        btn_y = Helper_TextIntro(introText, 0, -1, screenIsNarroweInt);
+                        btn_y = Helper_TextIntro(introText, 0, -1, screenIsNarrow);
                         charId = Helper_GetCharacterId(sourceRegimeId, 8, 0, 0, -1);
                     }
                 }
                 if (dataReference == 3)
                 {
-                    btn_y = Helper_TextIntro(introText, 3, instance1id, screenIsNarroweInt);
+                    btn_y = Helper_TextIntro(introText, 3, instance1id, screenIsNarrow);
                     charId = Helper_GetCharacterId(sourceRegimeId, 10, instance1id, 0, -1);
                 }
                 if (dataReference == 7)
                 {
-                    btn_y = Helper_TextIntro(introText, 7, instance1id, screenIsNarroweInt);
+                    btn_y = Helper_TextIntro(introText, 7, instance1id, screenIsNarrow);
                     charId = Helper_GetCharacterId(sourceRegimeId, 5, instance1id, 0, -1);
                 }
                 if (dataReference == 4 && !notAvailable)
                 {
-                    btn_y = Helper_TextIntro(introText, 4, instance1id, screenIsNarroweInt);
+                    btn_y = Helper_TextIntro(introText, 4, instance1id, screenIsNarrow);
                     charId = instance1id;
                 }
                 if (dataReference == 5)
@@ -550,7 +545,7 @@ namespace WindowsApplication1
                         {
                             charId = Helper_GetCharacterId(sourceRegimeId, 8, 0, 0, -1);
                         }
-                        btn_y = Helper_TextIntro(introText, 5, instance1id, screenIsNarroweInt);
+                        btn_y = Helper_TextIntro(introText, 5, instance1id, screenIsNarrow);
                     }
                     else
                     {
@@ -562,11 +557,11 @@ namespace WindowsApplication1
             {
                 if (dataReference == 7)
                 {
-                    btn_y = Helper_TextIntro(introText, 14, overrideCharId, screenIsNarroweInt);
+                    btn_y = Helper_TextIntro(introText, 14, overrideCharId, screenIsNarrow);
                 }
                 else
                 {
-                    btn_y = Helper_TextIntro(introText, 4, overrideCharId, screenIsNarroweInt);
+                    btn_y = Helper_TextIntro(introText, 4, overrideCharId, screenIsNarrow);
                 }
                 charId = overrideCharId;
             }
@@ -629,9 +624,7 @@ namespace WindowsApplication1
             btn_y += IO_AddTextAndReturnHeight(questionText, 0, btn_y, 550, IO_ColNr.Black, IO_FontNr.RegularBold);
             btn_y += 25;
 
-            tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[storyListId].GetData(0, storyId, 15)));
-            tempInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[choiceListId].GetDataCount(1, storyId)));
-            if (tempInt == 0 & tempInt2 == 0)
+            if ((int)Math.Round(Conversion.Val(game.Data.StringListObj[storyListId].GetData(0, storyId, 15))) == 0 & game.Data.StringListObj[choiceListId].GetDataCount(1, storyId) == 0)
             {
                 if (dataReference == 0)
                 {
@@ -683,13 +676,13 @@ namespace WindowsApplication1
                 }
                 if (dataReference == 1)
                 {
-                    tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[organisationListId].GetData(0, instance1id, 1)));
-                    tempInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[orgTypeListId].GetData(0, tempInt, 2)));
-                    if (tempInt2 == 1)
+                    orgType = (int)Math.Round(Conversion.Val(game.Data.StringListObj[organisationListId].GetData(0, instance1id, 1)));
+                    orgCategory = (int)Math.Round(Conversion.Val(game.Data.StringListObj[orgTypeListId].GetData(0, orgType, 2)));
+                    if (orgCategory == 1)
                     {
                         decisionTarget = DecisionType.Council;
                     }
-                    if (tempInt2 == 2)
+                    if (orgCategory == 2)
                     {
                         decisionTarget = DecisionType.Department;
                     }
@@ -726,8 +719,7 @@ namespace WindowsApplication1
                             rowType = (int)Math.Round(Conversion.Val(game.Data.StringListObj[adviceListId].Data[rowNr, 4]));
                             if (rowType == 2)
                             {
-                                tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[choiceListId].GetData(0, rowId, 1)));
-                                if (tempInt == storyId)
+                                if ((int)Math.Round(Conversion.Val(game.Data.StringListObj[choiceListId].GetData(0, rowId, 1))) == storyId)
                                 {
                                     leaderChoiceId = rowId;
                                     break;
@@ -759,8 +751,7 @@ namespace WindowsApplication1
                         if (prompt.Length > 1)
                         {
                             nullRandom = null;
-                            tempInt = CheckLogicStringStart(game.Data.StringListObj[logicListId].ID, game.Data.StringListObj[tempVarListId].ID, prompt, 0, ref nullRandom);
-                            if (tempInt < 1)
+                            if (CheckLogicStringStart(game.Data.StringListObj[logicListId].ID, game.Data.StringListObj[tempVarListId].ID, prompt, 0, ref nullRandom) < 1)
                             {
                                 conditionOk = false;
                             }
@@ -804,8 +795,7 @@ namespace WindowsApplication1
                             if (prompt.Length > 1)
                             {
                                 nullRandom = null;
-                                tempInt = CheckLogicStringStart(game.Data.StringListObj[logicListId].ID, game.Data.StringListObj[tempVarListId].ID, prompt, 0, ref nullRandom);
-                                if (tempInt < 1)
+                                if (CheckLogicStringStart(game.Data.StringListObj[logicListId].ID, game.Data.StringListObj[tempVarListId].ID, prompt, 0, ref nullRandom) < 1)
                                 {
                                     conditionOk = false;
                                 }
@@ -899,8 +889,7 @@ namespace WindowsApplication1
                                         {
                                             choiceEnabled = false;
                                         }
-                                        numberValue = 1;
-                                        costText = costText + numberValue.ToString() + " PP";
+                                        costText += "1 PP";
                                     }
                                 }
                                 avgDiff = 0;
@@ -914,8 +903,7 @@ namespace WindowsApplication1
                                 game.Data.StringListObj[tempVarListId].SetData(0, "DIFF", 1, 0, false);
                                 for (rollRowNr = 0; rollRowNr <= game.Data.StringListObj[choiceRollListId].Length; rollRowNr++)
                                 {
-                                    auxInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[choiceRollListId].Data[rollRowNr, 0]));
-                                    if (auxInt2 == rowId)
+                                    if ((int)Math.Round(Conversion.Val(game.Data.StringListObj[choiceRollListId].Data[rollRowNr, 0])) == rowId)
                                     {
                                         keyText = game.Data.StringListObj[choiceRollListId].Data[rollRowNr, 2];
                                         valueText = game.Data.StringListObj[choiceRollListId].Data[rollRowNr, 3];
@@ -924,12 +912,12 @@ namespace WindowsApplication1
                                             if (Strings.InStr(valueText, "DIFF=", CompareMethod.Binary) > 0)
                                             {
                                                 diffRandom = new Random(game.Data.Round * 100);
-                                                tempInt = 1;
+                                                conditionValue = 1;
                                                 if (keyText.Length > 1)
                                                 {
-                                                    tempInt = game.EventRelatedObj.CheckLogicStringStart(game.Data.StringListObj[logicListId].ID, game.Data.StringListObj[tempVarListId].ID, keyText, 0, ref diffRandom);
+                                                    conditionValue = game.EventRelatedObj.CheckLogicStringStart(game.Data.StringListObj[logicListId].ID, game.Data.StringListObj[tempVarListId].ID, keyText, 0, ref diffRandom);
                                                 }
-                                                if (tempInt > 0)
+                                                if (conditionValue > 0)
                                                 {
                                                     if (Strings.InStr(valueText, "dth", CompareMethod.Binary) > 0)
                                                     {
@@ -975,33 +963,33 @@ namespace WindowsApplication1
                                             lowerLogic = lowerLogic.Replace(" ", "");
                                             if (Strings.InStr(lowerLogic, "che(249,1,charid", CompareMethod.Binary) > 0)
                                             {
-                                                tempInt = Strings.InStr(lowerLogic, "che(249,1,charid", CompareMethod.Binary);
-                                                tempInt = Strings.InStr(tempInt, lowerLogic, "charid", CompareMethod.Binary);
-                                                tempInt = Strings.InStr(tempInt, lowerLogic, ",", CompareMethod.Binary);
-                                                tempInt2 = Strings.InStr(tempInt, lowerLogic, ")", CompareMethod.Binary);
-                                                subText = Strings.Mid(lowerLogic, tempInt + 1, tempInt2 - tempInt - 1);
+                                                startPos = Strings.InStr(lowerLogic, "che(249,1,charid", CompareMethod.Binary);
+                                                startPos = Strings.InStr(startPos, lowerLogic, "charid", CompareMethod.Binary);
+                                                startPos = Strings.InStr(startPos, lowerLogic, ",", CompareMethod.Binary);
+                                                endPos = Strings.InStr(startPos, lowerLogic, ")", CompareMethod.Binary);
+                                                subText = Strings.Mid(lowerLogic, startPos + 1, endPos - startPos - 1);
                                                 rollSkills.AddWeight((int)Math.Round(Conversion.Val(subText)), 1, 1, 0, 0, 0, 0, true, false, false);
                                             }
                                             if (Strings.InStr(lowerLogic, "roll=chk(249,1,charid", CompareMethod.Binary) > 0)
                                             {
-                                                tempInt = Strings.InStr(lowerLogic, "roll=chk(249,1,charid", CompareMethod.Binary);
-                                                tempInt = Strings.InStr(tempInt, lowerLogic, "charid", CompareMethod.Binary);
-                                                tempInt = Strings.InStr(tempInt, lowerLogic, ",", CompareMethod.Binary);
-                                                tempInt2 = Strings.InStr(tempInt, lowerLogic, ")", CompareMethod.Binary);
-                                                subText = Strings.Mid(lowerLogic, tempInt + 1, tempInt2 - tempInt - 1);
+                                                startPos = Strings.InStr(lowerLogic, "roll=chk(249,1,charid", CompareMethod.Binary);
+                                                startPos = Strings.InStr(startPos, lowerLogic, "charid", CompareMethod.Binary);
+                                                startPos = Strings.InStr(startPos, lowerLogic, ",", CompareMethod.Binary);
+                                                endPos = Strings.InStr(startPos, lowerLogic, ")", CompareMethod.Binary);
+                                                subText = Strings.Mid(lowerLogic, startPos + 1, endPos - startPos - 1);
                                                 rollSkills.AddWeight((int)Math.Round(Conversion.Val(subText)), 1, 1, 0, 0, 0, 0, true, false, false);
-                                                if (Operators.CompareString(Strings.Mid(lowerLogic, tempInt2, 2), ")+", false) == 0)
+                                                if (Operators.CompareString(Strings.Mid(lowerLogic, endPos, 2), ")+", false) == 0)
                                                 {
-                                                    auxInt1 = Strings.InStr(tempInt2 + 2, lowerLogic, ";", CompareMethod.Binary);
-                                                    if (auxInt1 > 0)
+                                                    bonusEnd = Strings.InStr(endPos + 2, lowerLogic, ";", CompareMethod.Binary);
+                                                    if (bonusEnd > 0)
                                                     {
-                                                        subText = Strings.Mid(lowerLogic, tempInt2 + 2, auxInt1 - (tempInt2 + 2));
-                                                        tempInt = (int)Math.Round(Conversion.Val(subText));
-                                                        if (Operators.CompareString(tempInt.ToString(), subText, false) == 0)
+                                                        subText = Strings.Mid(lowerLogic, endPos + 2, bonusEnd - (endPos + 2));
+                                                        bonusValue = (int)Math.Round(Conversion.Val(subText));
+                                                        if (Operators.CompareString(bonusValue.ToString(), subText, false) == 0)
                                                         {
                                                             bonusRules++;
-                                                            rollBonus += tempInt;
-                                                            bonusExplanation = "*=You'll get +" + tempInt.ToString() + " on top of your roll.";
+                                                            rollBonus += bonusValue;
+                                                            bonusExplanation = "*=You'll get +" + bonusValue.ToString() + " on top of your roll.";
                                                             if (bonusRules > 1)
                                                             {
                                                                 bonusExplanation = bonusExplanation + " (from " + bonusRules.ToString() + " different rules)";
@@ -1009,9 +997,9 @@ namespace WindowsApplication1
                                                         }
                                                         else
                                                         {
-                                                            tempInt = 1;
+                                                            bonusValue = 1;
                                                             bonusRules++;
-                                                            rollBonus += tempInt;
+                                                            rollBonus += bonusValue;
                                                             bonusExplanation = "*=You'll get ? on top of your roll.";
                                                             if (bonusRules > 1)
                                                             {
@@ -1050,10 +1038,10 @@ namespace WindowsApplication1
                                                     subText = Strings.Trim(lowerLogic).ToLower();
                                                     if (Strings.InStr(subText, "+inv(" + keyPrefix + "." + keyName + ",", CompareMethod.Binary) > 0)
                                                     {
-                                                        tempInt = Strings.InStr(subText, "+inv(" + keyPrefix + "." + keyName + ",", CompareMethod.Binary);
-                                                        tempInt = Strings.InStr(tempInt, subText, ",", CompareMethod.Binary);
-                                                        tempInt2 = Strings.InStr(tempInt, subText, ")", CompareMethod.Binary);
-                                                        numberText = Strings.Mid(subText, tempInt + 1, tempInt2 - tempInt - 1);
+                                                        startPos = Strings.InStr(subText, "+inv(" + keyPrefix + "." + keyName + ",", CompareMethod.Binary);
+                                                        startPos = Strings.InStr(startPos, subText, ",", CompareMethod.Binary);
+                                                        endPos = Strings.InStr(startPos, subText, ")", CompareMethod.Binary);
+                                                        numberText = Strings.Mid(subText, startPos + 1, endPos - startPos - 1);
                                                         if (keyText.Length > 1)
                                                         {
                                                             numberValue = (int)Math.Round(Conversion.Val(numberText));
@@ -1097,10 +1085,10 @@ namespace WindowsApplication1
                                                     }
                                                     else if (Strings.InStr(subText, keyPrefix + "." + keyName + "+", CompareMethod.Binary) > 0)
                                                     {
-                                                        tempInt = Strings.InStr(subText, keyPrefix + "." + keyName + "+", CompareMethod.Binary);
-                                                        tempInt = Strings.InStr(tempInt, subText, "+", CompareMethod.Binary);
-                                                        tempInt2 = Strings.InStr(tempInt, subText, ";", CompareMethod.Binary);
-                                                        numberText = Strings.Mid(subText, tempInt + 1, tempInt2 - tempInt - 1);
+                                                        startPos = Strings.InStr(subText, keyPrefix + "." + keyName + "+", CompareMethod.Binary);
+                                                        startPos = Strings.InStr(startPos, subText, "+", CompareMethod.Binary);
+                                                        endPos = Strings.InStr(startPos, subText, ";", CompareMethod.Binary);
+                                                        numberText = Strings.Mid(subText, startPos + 1, endPos - startPos - 1);
                                                         numberValue = (int)Math.Round(Conversion.Val(numberText));
                                                         if (Operators.CompareString(numberValue.ToString(), numberText, false) == 0)
                                                         {
@@ -1121,10 +1109,10 @@ namespace WindowsApplication1
                                                     }
                                                     else if (Strings.InStr(subText, keyPrefix + "." + keyName + "-", CompareMethod.Binary) > 0)
                                                     {
-                                                        tempInt = Strings.InStr(subText, keyPrefix + "." + keyName + "-", CompareMethod.Binary);
-                                                        tempInt = Strings.InStr(tempInt, subText, "-", CompareMethod.Binary);
-                                                        tempInt2 = Strings.InStr(tempInt, subText, ";", CompareMethod.Binary);
-                                                        numberText = Strings.Mid(subText, tempInt + 1, tempInt2 - tempInt - 1);
+                                                        startPos = Strings.InStr(subText, keyPrefix + "." + keyName + "-", CompareMethod.Binary);
+                                                        startPos = Strings.InStr(startPos, subText, "-", CompareMethod.Binary);
+                                                        endPos = Strings.InStr(startPos, subText, ";", CompareMethod.Binary);
+                                                        numberText = Strings.Mid(subText, startPos + 1, endPos - startPos - 1);
                                                         numberValue = (int)Math.Round(Conversion.Val(numberText));
                                                         if (Operators.CompareString(numberValue.ToString(), numberText, false) == 0)
                                                         {
@@ -1147,9 +1135,9 @@ namespace WindowsApplication1
                                             }
                                             if (Strings.InStr(Strings.Trim(lowerLogic), "roll=roll+temp)", CompareMethod.Binary) > 0)
                                             {
-                                                tempInt = 1;
+                                                bonusValue = 1;
                                                 bonusRules++;
-                                                rollBonus += tempInt;
+                                                rollBonus += bonusValue;
                                                 bonusExplanation = "*=You'll get ? on top of your roll.";
                                                 if (bonusRules > 1)
                                                 {
@@ -1158,23 +1146,23 @@ namespace WindowsApplication1
                                             }
                                             else if (Strings.InStr(lowerLogic, "roll=roll+", CompareMethod.Binary) > 0)
                                             {
-                                                tempInt = 1;
+                                                conditionValue = 1;
                                                 if (keyText.Length > 1)
                                                 {
                                                     nullRandom = null;
-                                                    tempInt = game.EventRelatedObj.CheckLogicStringStart(game.Data.StringListObj[logicListId].ID, game.Data.StringListObj[tempVarListId].ID, keyText, 0, ref nullRandom);
+                                                    conditionValue = game.EventRelatedObj.CheckLogicStringStart(game.Data.StringListObj[logicListId].ID, game.Data.StringListObj[tempVarListId].ID, keyText, 0, ref nullRandom);
                                                 }
-                                                if (tempInt > 0)
+                                                if (conditionValue > 0)
                                                 {
                                                     game.Data.StringListObj[tempVarListId].SetData(0, "ROLL", 1, 0, false);
                                                     game.Data.StringListObj[tempVarListId].SetData(0, "TEMP6", 1, 0, false);
                                                     nullRandom = null;
                                                     game.EventRelatedObj.ExecSetLogicWithReturnList(game.Data.StringListObj[logicListId].ID, game.Data.StringListObj[tempVarListId].ID, valueText, ref nullRandom);
-                                                    tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[tempVarListId].GetData(0, "ROLL", 1)));
-                                                    if (tempInt > 0)
+                                                    bonusValue = (int)Math.Round(Conversion.Val(game.Data.StringListObj[tempVarListId].GetData(0, "ROLL", 1)));
+                                                    if (bonusValue > 0)
                                                     {
                                                         bonusRules++;
-                                                        rollBonus += tempInt;
+                                                        rollBonus += bonusValue;
                                                         bonusExplanation = "*=You'll get " + rollBonus.ToString() + " on top of your roll.";
                                                         if (bonusRules > 1)
                                                         {
@@ -1195,30 +1183,28 @@ namespace WindowsApplication1
                                     costText += sideEffectText;
                                 }
                                 rollText = "";
-                                tempInt = (int)Math.Round(diffSum / 100d);
-                                avgDiff = tempInt;
+                                avgDiff = (int)Math.Round(diffSum / 100d);
                                 for (skillNr = 0; skillNr <= rollSkills.Counter; skillNr++)
                                 {
                                     workText = game.Data.StringListObj[skillListId].GetData(0, rollSkills.Id[skillNr], 1);
-                                    tempInt = game.EventRelatedObj.Helper_SkillTotal(charId, rollSkills.Id[skillNr], false, false, false, false);
-                                    tempInt += rollBonus;
+                                    skillTotal = game.EventRelatedObj.Helper_SkillTotal(charId, rollSkills.Id[skillNr], false, false, false, false);
+                                    skillTotal += rollBonus;
                                     keyText = "";
-                                    if (tempInt > 0)
+                                    if (skillTotal > 0)
                                     {
-                                        keyText = workText + " Roll 1d100 +" + tempInt.ToString();
+                                        keyText = workText + " Roll 1d100 +" + skillTotal.ToString();
                                     }
-                                    else if (tempInt == 0)
+                                    else if (skillTotal == 0)
                                     {
                                         keyText = workText + " Roll 1d100";
                                     }
                                     else
                                     {
-                                        keyText = workText + " Roll 1d100 " + tempInt.ToString();
+                                        keyText = workText + " Roll 1d100 " + skillTotal.ToString();
                                     }
                                     if (charId > 0)
                                     {
-                                        tempInt2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[characterListId].GetData(0, charId, 6)));
-                                        if (tempInt2 == 8)
+                                        if ((int)Math.Round(Conversion.Val(game.Data.StringListObj[characterListId].GetData(0, charId, 6))) == 8)
                                         {
                                             keyText += " -25";
                                         }
@@ -1259,10 +1245,10 @@ namespace WindowsApplication1
                                         skillNr = 999;
                                     }
                                 }
-                                tempInt = 0;
-                                tempInt2 = 0;
-                                auxInt1 = 0;
-                                auxInt2 = 0;
+                                relIncr = 0;
+                                relDecr = 0;
+                                charRelIncr = 0;
+                                charRelDecr = 0;
                                 targetRelIncr = 0;
                                 targetRelDecr = 0;
                                 virtusIncr = 0;
@@ -1291,11 +1277,11 @@ namespace WindowsApplication1
                                             charName = game.Data.StringListObj[tempVarListId].GetData(0, "CHARNAME", 1);
                                             if (Strings.InStr(rowText, "regkey.relation+", CompareMethod.Binary) > 0)
                                             {
-                                                tempInt = 1;
+                                                relIncr = 1;
                                             }
                                             if (Strings.InStr(rowText, "regkey.relation-", CompareMethod.Binary) > 0)
                                             {
-                                                tempInt2 = 1;
+                                                relDecr = 1;
                                             }
                                             if (Strings.InStr(rowText, "regkey.virtus+", CompareMethod.Binary) > 0)
                                             {
@@ -1370,19 +1356,19 @@ namespace WindowsApplication1
                                             {
                                                 if (Strings.InStr(rowText, "charrel+", CompareMethod.Binary) > 0)
                                                 {
-                                                    auxInt1 = 1;
+                                                    charRelIncr = 1;
                                                 }
                                                 if (Strings.InStr(rowText, "charstat.20=min", CompareMethod.Binary) > 0 & Strings.InStr(rowText, "targetcharstat", CompareMethod.Binary) < 1)
                                                 {
-                                                    auxInt1 = 1;
+                                                    charRelIncr = 1;
                                                 }
                                                 if (Strings.InStr(rowText, "charstat.20=max", CompareMethod.Binary) > 0 & Strings.InStr(rowText, "targetcharstat", CompareMethod.Binary) < 1)
                                                 {
-                                                    auxInt2 = 1;
+                                                    charRelDecr = 1;
                                                 }
                                                 if (Strings.InStr(rowText, "charrel", CompareMethod.Binary) > 0 & Strings.InStr(rowText, "*", CompareMethod.Binary) > 0 & Strings.InStr(rowText, "/", CompareMethod.Binary) > 0)
                                                 {
-                                                    auxInt2 = 1;
+                                                    charRelDecr = 1;
                                                 }
                                                 if (Strings.InStr(rowText, "targetcharstat.20=min", CompareMethod.Binary) > 0)
                                                 {
@@ -1396,17 +1382,15 @@ namespace WindowsApplication1
                                         }
                                     }
                                 }
-                                if (tempInt == 1 | tempInt2 == 1 | auxInt1 == 1 | auxInt2 == 1)
+                                if (relIncr == 1 | relDecr == 1 | charRelIncr == 1 | charRelDecr == 1)
                                 {
-                                    auxInt3 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[tempVarListId].GetData(0, "CHARID", 1)));
-                                    excludedChars.Add(auxInt3, 1, 0, 0, 0, 0, 0, true, false);
+                                    excludedChars.Add((int)Math.Round(Conversion.Val(game.Data.StringListObj[tempVarListId].GetData(0, "CHARID", 1))), 1, 0, 0, 0, 0, 0, true, false);
                                 }
                                 if (targetRelIncr == 1 | targetRelDecr == 1)
                                 {
-                                    auxInt3 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[tempVarListId].GetData(0, "TARGETCHARID", 1)));
-                                    excludedChars.Add(auxInt3, 1, 0, 0, 0, 0, 0, true, false);
+                                    excludedChars.Add((int)Math.Round(Conversion.Val(game.Data.StringListObj[tempVarListId].GetData(0, "TARGETCHARID", 1))), 1, 0, 0, 0, 0, 0, true, false);
                                 }
-                                if (tempInt == 1 & tempInt2 == 0)
+                                if (relIncr == 1 & relDecr == 0)
                                 {
                                     if (costText.Length > 1)
                                     {
@@ -1414,7 +1398,7 @@ namespace WindowsApplication1
                                     }
                                     costText += "Rel Incr";
                                 }
-                                else if (tempInt2 == 1 & tempInt == 0)
+                                else if (relDecr == 1 & relIncr == 0)
                                 {
                                     if (costText.Length > 1)
                                     {
@@ -1422,7 +1406,7 @@ namespace WindowsApplication1
                                     }
                                     costText += "Rel Decr";
                                 }
-                                else if (tempInt == 1 & tempInt2 == 1)
+                                else if (relIncr == 1 & relDecr == 1)
                                 {
                                     if (costText.Length > 1)
                                     {
@@ -1430,7 +1414,7 @@ namespace WindowsApplication1
                                     }
                                     costText += "Rel Change";
                                 }
-                                if (auxInt1 == 1 & auxInt2 == 0)
+                                if (charRelIncr == 1 & charRelDecr == 0)
                                 {
                                     if (costText.Length > 1)
                                     {
@@ -1438,7 +1422,7 @@ namespace WindowsApplication1
                                     }
                                     costText = costText + charName + " Rel Incr";
                                 }
-                                else if (auxInt2 == 1 & auxInt1 == 0)
+                                else if (charRelDecr == 1 & charRelIncr == 0)
                                 {
                                     if (costText.Length > 1)
                                     {
@@ -1446,7 +1430,7 @@ namespace WindowsApplication1
                                     }
                                     costText = costText + charName + " Rel Decr";
                                 }
-                                else if (auxInt1 == 1 & auxInt2 == 1)
+                                else if (charRelIncr == 1 & charRelDecr == 1)
                                 {
                                     if (costText.Length > 1)
                                     {
@@ -1675,16 +1659,14 @@ namespace WindowsApplication1
                                                 }
                                                 else
                                                 {
-                                                    fistKey = "fist";
-                                                    effectKey = fistKey;
-                                                    regimeValue = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeVarListId].GetData2(0, sourceRegimeId, 1, fistKey, 2)));
+                                                    effectKey = "fist";
+                                                    regimeValue = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeVarListId].GetData2(0, sourceRegimeId, 1, effectKey, 2)));
                                                 }
                                             }
                                             else
                                             {
-                                                fistKey2 = "fist";
-                                                effectKey = fistKey2;
-                                                regimeValue = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeVarListId].GetData2(0, sourceRegimeId, 1, fistKey2, 2)));
+                                                effectKey = "fist";
+                                                regimeValue = (int)Math.Round(Conversion.Val(game.Data.StringListObj[regimeVarListId].GetData2(0, sourceRegimeId, 1, effectKey, 2)));
                                             }
                                         }
                                         effects.Add(effectKey, (int)Math.Round(Conversion.Val(game.Data.StringListObj[choiceEffectListId].Data[k, 3])), 0, 0, 0, 0, 0, false, false);
@@ -1950,8 +1932,7 @@ namespace WindowsApplication1
                                 rowType = (int)Math.Round(Conversion.Val(game.Data.StringListObj[adviceListId].Data[rowNr, 4]));
                                 if (rowType == 2)
                                 {
-                                    tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[choiceListId].GetData(0, rowId, 1)));
-                                    if (tempInt == storyId)
+                                    if ((int)Math.Round(Conversion.Val(game.Data.StringListObj[choiceListId].GetData(0, rowId, 1))) == storyId)
                                     {
                                         leaderAdviceChoiceId = rowId;
                                     }
@@ -2165,16 +2146,16 @@ namespace WindowsApplication1
                                 }
                                 if ((talkOptions.Counter == -1 | !conditionOk) & sameWeightOptions.Counter > -1)
                                 {
-                                    tempInt = Helper_GetCharacterTalkCode(sameWeightOptions, charId);
+                                    talkCode = Helper_GetCharacterTalkCode(sameWeightOptions, charId);
                                     currentWeight = -1;
-                                    if (tempInt > 0)
+                                    if (talkCode > 0)
                                     {
-                                        tempInt2 = sameWeightOptions.FindWeight(tempInt);
+                                        optionNr = sameWeightOptions.FindWeight(talkCode);
                                         if (prompt.Length > 0)
                                         {
                                             prompt += " ";
                                         }
-                                        prompt += sameWeightOptions.Id[tempInt2];
+                                        prompt += sameWeightOptions.Id[optionNr];
                                     }
                                     sameWeightOptions = new SimpleStringList();
                                 }
@@ -2245,8 +2226,7 @@ namespace WindowsApplication1
                             rowType = (int)Math.Round(Conversion.Val(game.Data.StringListObj[adviceListId].Data[rowNr, 4]));
                             if (rowType == 2)
                             {
-                                tempInt = (int)Math.Round(Conversion.Val(game.Data.StringListObj[choiceListId].GetData(0, rowId, 1)));
-                                if (tempInt == storyId)
+                                if ((int)Math.Round(Conversion.Val(game.Data.StringListObj[choiceListId].GetData(0, rowId, 1))) == storyId)
                                 {
                                     rowWeight = (int)Math.Round(Conversion.Val(game.Data.StringListObj[adviceListId].Data[rowNr, 1]));
                                     rowData2 = (int)Math.Round(Conversion.Val(game.Data.StringListObj[adviceListId].Data[rowNr, 2]));
@@ -2272,16 +2252,16 @@ namespace WindowsApplication1
                                 }
                                 if ((talkOptions.Counter == -1 | !conditionOk2) & sameWeightOptions.Counter > -1)
                                 {
-                                    tempInt = Helper_GetCharacterTalkCode(sameWeightOptions, charId);
+                                    talkCode = Helper_GetCharacterTalkCode(sameWeightOptions, charId);
                                     currentWeight = -1;
-                                    if (tempInt > -1)
+                                    if (talkCode > -1)
                                     {
-                                        tempInt2 = sameWeightOptions.FindWeight(tempInt);
+                                        optionNr = sameWeightOptions.FindWeight(talkCode);
                                         if (prompt.Length > 0)
                                         {
                                             prompt += " ";
                                         }
-                                        prompt += sameWeightOptions.Id[tempInt2];
+                                        prompt += sameWeightOptions.Id[optionNr];
                                     }
                                     sameWeightOptions = new SimpleStringList();
                                 }
@@ -2325,10 +2305,10 @@ namespace WindowsApplication1
                             {
                                 if (relChanges.Data1[n] == relChanges.Data1[k])
                                 {
-                                    auxInt3 = relChanges.Weight[n] * 10000 - extraPpCost[relChanges.Id[n]];
-                                    if (auxInt3 > bestScore)
+                                    changeScore = relChanges.Weight[n] * 10000 - extraPpCost[relChanges.Id[n]];
+                                    if (changeScore > bestScore)
                                     {
-                                        bestScore = auxInt3;
+                                        bestScore = changeScore;
                                         bestNr = n;
                                     }
                                 }
@@ -2713,7 +2693,7 @@ namespace WindowsApplication1
                         }
                     }
                 }
-                cacheFlaggy = game.Data.StringListObj[tempVarListId].Clone();
+                lastStoryTempVars = game.Data.StringListObj[tempVarListId].Clone();
             }
         }
     }
