@@ -149,13 +149,13 @@ namespace WindowsApplication1
 			target.x = targetX;
 			target.y = targetY;
 			target.onmap = true;
-			DrawMod.RandyNumber = new System.Random((int)Math.Round((double)(game.Data.GameID * (game.SelectX + 1)) / (double)(game.SelectY + 1)));
+			DrawMod.RandyNumber = new System.Random((int)Math.Round((double)(game.Data.GameID * (game.SelectX + 1)) / (game.SelectY + 1)));
 			VBMath.Rnd(-1f);
-			VBMath.Randomize((double)(int)Math.Round((double)(game.Data.GameID * (game.SelectX + 1)) / (double)(game.SelectY + 1)));
+			VBMath.Randomize((int)Math.Round((double)(game.Data.GameID * (game.SelectX + 1)) / (game.SelectY + 1)));
 			game.TempCombat.Init(target, 1, game.EditObj.TempUnitList, game.EditObj.OrderType, false, false, false);
-			DrawMod.RandyNumber = new System.Random((int)Math.Round((double)(game.Data.GameID * (game.SelectX + 1)) / (double)(game.SelectY + 1)));
+			DrawMod.RandyNumber = new System.Random((int)Math.Round((double)(game.Data.GameID * (game.SelectX + 1)) / (game.SelectY + 1)));
 			VBMath.Rnd(-1f);
-			VBMath.Randomize((double)(int)Math.Round((double)(game.Data.GameID * (game.SelectX + 1)) / (double)(game.SelectY + 1)));
+			VBMath.Randomize((int)Math.Round((double)(game.Data.GameID * (game.SelectX + 1)) / (game.SelectY + 1)));
 
 			rounds = 1;
 			if (game.EditObj.TempUnitList.counter > -1)
@@ -193,7 +193,7 @@ namespace WindowsApplication1
 			}
 			DrawMod.RandyNumber = new System.Random();
 			VBMath.Rnd(-1f);
-			VBMath.Randomize((double)(int)Math.Round((double)(game.Data.GameID * (game.SelectX + 1)) / (double)(game.SelectY + 1)));
+			VBMath.Randomize((int)Math.Round((double)(game.Data.GameID * (game.SelectX + 1)) / (game.SelectY + 1)));
 
 			side = 0;
 			do
@@ -1598,8 +1598,8 @@ namespace WindowsApplication1
 			stats.Sort();
 			cumulative[0] = cumulative[0] - 100f;
 			cumulative[1] = cumulative[1] - 100f;
-			stats.Add("Cumulative modifier#All the estimated modifiers multiplied with eachother.", 1, 24, (int)Math.Round((double)cumulative[0]), 0, 1, 0, false, false);
-			stats.Add("Cumulative modifier#All the estimated modifiers multiplied with eachother.", 1, 24, (int)Math.Round((double)cumulative[1]), 1, 1, 0, false, false);
+			stats.Add("Cumulative modifier#All the estimated modifiers multiplied with eachother.", 1, 24, (int)Math.Round(cumulative[0]), 0, 1, 0, false, false);
+			stats.Add("Cumulative modifier#All the estimated modifiers multiplied with eachother.", 1, 24, (int)Math.Round(cumulative[1]), 1, 1, 0, false, false);
 			for (i = 0; i <= game.TempCombat.ICounter; i++)
 			{
 				if (game.TempCombat.IList[i].IKilled > 0)
@@ -1690,8 +1690,8 @@ namespace WindowsApplication1
 			}
 			stats.Add("Defensive Power#A rough estimate of the defensive value of the forces. Both Attack + HP are taken into account.", 1, 27, power[0], 0, 1, 0, false, false);
 			stats.Add("Offensive Power#A rough estimate of the offensive value of the forces. Both Attack + HP are taken into account.", 1, 25, power[1], 1, 1, 0, false, false);
-			power[0] = (int)Math.Round((double)((float)(power[0] * ((100f + cumulative[0]) / 100f))));
-			power[1] = (int)Math.Round((double)((float)(power[1] * ((100f + cumulative[1]) / 100f))));
+			power[0] = (int)Math.Round((float)(power[0] * ((100f + cumulative[0]) / 100f)));
+			power[1] = (int)Math.Round((float)(power[1] * ((100f + cumulative[1]) / 100f)));
 			stats.Add("Modified Defensive Power#A rough estimate of the defensive value of the forces modified with all the estimated modifiers.", 1, 28, power[0], 0, 1, 0, false, false);
 			stats.Add("Modified Offensive Power#A rough estimate of the offensive value of the forces modified with all the estimated modifiers.", 1, 26, power[1], 1, 1, 0, false, false);
 			for (i = 0; i <= game.TempCombat.UCounter; i++)
@@ -1703,7 +1703,7 @@ namespace WindowsApplication1
 					if (game.TempCombat.IList[k].IUlistNr == i && game.Data.SFTypeObj[game.TempCombat.IList[k].ISFType].ArtRange > 0)
 					{
 						artCount++;
-						ammoSum = (int)Math.Round((double)((float)(ammoSum + game.TempCombat.IList[k].ILisAmmoMod * 100f)));
+						ammoSum = (int)Math.Round((float)(ammoSum + game.TempCombat.IList[k].ILisAmmoMod * 100f));
 					}
 				}
 				if (artCount > 0)

@@ -21,9 +21,9 @@ namespace WindowsApplication1
 
         public SimpleStringList CombatPreviewStats_v2(int targetX, int targetY)
         {
-            int entryId, entryCount, entryMod, ammoSum, ammoWeight, decidedBattles, undecidedBattles;
+            int entryId, entryCount, entryMod, ammoMod, ammoWeight, decidedBattles, undecidedBattles;
             UnitList savedUnits;
-            int failures, fuelSum, fuelWeight, side, sampleWeight, idx;
+            int failures, fuelMod, fuelWeight, side, sampleWeight, idx;
             sampleWeight = 0;
             int category = -1, pos, killedAtt = 0, killedDef = 0, simRuns, run, swapped;
             int[] power;
@@ -33,7 +33,7 @@ namespace WindowsApplication1
             string verb = null;
             string text;
             string modText;
-            int standoffs, successes, supplySum, supplyWeight, landWeight, readyAtkSum, readyHpSum, expAtkWeight, expHpWeight, expAtkSum, expHpSum, landSum, riverWeight, riverSum, concWeight, concSum, entrenchWeight, entrenchSum, readyAtkWeight, readyHpWeight, swapData, swapData2, swapData3;
+            int standoffs, successes, supplyMod, supplyWeight, landscapeWeight, readinessAttMod, readinessHpMod, experienceAttWeight, experienceHpWeight, experienceAttMod, experienceHpMod, landscapeMod, riverWeight, riverMod, concentricWeight, concentricMod, entrenchWeight, entrenchMod, readinessAttWeight, readinessHpWeight, swapData, swapData2, swapData3;
             int[] atkModSum = new int[100];
             int[] hpModSum;
             int[] atkModWeight = new int[100];
@@ -158,8 +158,7 @@ namespace WindowsApplication1
                     int maxAp = 0;
                     for (idx = 0; idx <= game.EditObj.TempUnitList.counter; idx++)
                     {
-                        int unitNr = game.EditObj.TempUnitList.unr[idx];
-                        int lowestAp = game.HandyFunctionsObj.GetLowestAp(unitNr, false);
+                        int lowestAp = game.HandyFunctionsObj.GetLowestAp(game.EditObj.TempUnitList.unr[idx], false);
                         if (lowestAp > maxAp)
                         {
                             maxAp = lowestAp;
@@ -254,29 +253,28 @@ namespace WindowsApplication1
 
             SimpleList[] landMods, riverMods, entrenchMods, readyAtkMods, readyHpMods, expAtkMods, expHpMods, ammoMods, fuelMods;
             SimpleList[,] atkMods, hpMods;
-            string[] parts;
             side = 0;
             do
             {
-                landWeight = 0;
-                landSum = 0;
+                landscapeWeight = 0;
+                landscapeMod = 0;
                 riverWeight = 0;
-                riverSum = 0;
-                concWeight = 0;
-                concSum = 0;
+                riverMod = 0;
+                concentricWeight = 0;
+                concentricMod = 0;
                 entrenchWeight = 0;
-                entrenchSum = 0;
-                readyAtkWeight = 0;
-                readyAtkSum = 0;
-                readyHpWeight = 0;
-                readyHpSum = 0;
-                expAtkWeight = 0;
-                expAtkSum = 0;
-                expHpWeight = 0;
-                expHpSum = 0;
-                supplySum = 0;
-                ammoSum = 0;
-                fuelSum = 0;
+                entrenchMod = 0;
+                readinessAttWeight = 0;
+                readinessAttMod = 0;
+                readinessHpWeight = 0;
+                readinessHpMod = 0;
+                experienceAttWeight = 0;
+                experienceAttMod = 0;
+                experienceHpWeight = 0;
+                experienceHpMod = 0;
+                supplyMod = 0;
+                ammoMod = 0;
+                fuelMod = 0;
                 supplyWeight = 0;
                 ammoWeight = 0;
                 fuelWeight = 0;
@@ -406,8 +404,8 @@ namespace WindowsApplication1
                                 {
                                     if (StringType.StrCmp(game.TempCombat.RepCom[row, 0, pos], "Landscape", false) == 0 & (StringType.StrCmp(game.TempCombat.RepCom[row, 1, pos], "?", false) == 0) == false)
                                     {
-                                        landWeight = landWeight + weight;
-                                        landSum = landSum + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
+                                        landscapeWeight = landscapeWeight + weight;
+                                        landscapeMod = landscapeMod + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
                                         if (landMods[side].FindNr(reportSf, -1, -1, -1, -1, -1) == -1)
                                         {
                                             landMods[side].Add(reportSf, 0, 0, 0, 0, 0, 0, false, false);
@@ -419,14 +417,14 @@ namespace WindowsApplication1
 
                                     if (StringType.StrCmp(game.TempCombat.RepCom[row, 0, pos], "Concentric", false) == 0 & (StringType.StrCmp(game.TempCombat.RepCom[row, 1, pos], "?", false) == 0) == false)
                                     {
-                                        concWeight = concWeight + weight;
-                                        concSum = concSum + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
+                                        concentricWeight = concentricWeight + weight;
+                                        concentricMod = concentricMod + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
                                     }
 
                                     if (StringType.StrCmp(game.TempCombat.RepCom[row, 0, pos], "Readiness", false) == 0 & (StringType.StrCmp(game.TempCombat.RepCom[row, 1, pos], "?", false) == 0) == false)
                                     {
-                                        readyAtkWeight = readyAtkWeight + weight;
-                                        readyAtkSum = readyAtkSum + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
+                                        readinessAttWeight = readinessAttWeight + weight;
+                                        readinessAttMod = readinessAttMod + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
                                         if (readyAtkMods[side].FindNr(reportSf, -1, -1, -1, -1, -1) == -1)
                                         {
                                             readyAtkMods[side].Add(reportSf, 0, 0, 0, 0, 0, 0, false, false);
@@ -438,8 +436,8 @@ namespace WindowsApplication1
 
                                     if (StringType.StrCmp(game.TempCombat.RepCom[row, 0, pos], "Experience", false) == 0 & (StringType.StrCmp(game.TempCombat.RepCom[row, 1, pos], "?", false) == 0) == false)
                                     {
-                                        expAtkWeight = expAtkWeight + weight;
-                                        expAtkSum = expAtkSum + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
+                                        experienceAttWeight = experienceAttWeight + weight;
+                                        experienceAttMod = experienceAttMod + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
                                         if (expAtkMods[side].FindNr(reportSf, -1, -1, -1, -1, -1) == -1)
 
                                         { expAtkMods[side].Add(reportSf, 0, 0, 0, 0, 0, 0, false, false); }
@@ -450,13 +448,13 @@ namespace WindowsApplication1
                                     if (StringType.StrCmp(game.TempCombat.RepCom[row, 0, pos], "Supply", false) == 0 & (StringType.StrCmp(game.TempCombat.RepCom[row, 1, pos], "?", false) == 0) == false)
                                     {
                                         supplyWeight = supplyWeight + weight;
-                                        supplySum = supplySum + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
+                                        supplyMod = supplyMod + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
                                     }
 
                                     if (StringType.StrCmp(game.TempCombat.RepCom[row, 0, pos], "Ammunition Mod", false) == 0 & (StringType.StrCmp(game.TempCombat.RepCom[row, 1, pos], "?", false) == 0) == false)
                                     {
                                         ammoWeight = ammoWeight + weight;
-                                        ammoSum = ammoSum + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
+                                        ammoMod = ammoMod + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
                                         if (ammoMods[side].FindNr(reportSf, -1, -1, -1, -1, -1) == -1)
                                         {
                                             ammoMods[side].Add(reportSf, 0, 0, 0, 0, 0, 0, false, false);
@@ -469,7 +467,7 @@ namespace WindowsApplication1
                                     if (StringType.StrCmp(game.TempCombat.RepCom[row, 0, pos], "Fuel Mod", false) == 0 & (StringType.StrCmp(game.TempCombat.RepCom[row, 1, pos], "?", false) == 0) == false)
                                     {
                                         fuelWeight = fuelWeight + weight;
-                                        fuelSum = fuelSum + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
+                                        fuelMod = fuelMod + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 1, pos])) * weight;
                                         if (fuelMods[side].FindNr(reportSf, -1, -1, -1, -1, -1) == -1)
                                         {
                                             fuelMods[side].Add(reportSf, 0, 0, 0, 0, 0, 0, false, false);
@@ -693,7 +691,7 @@ namespace WindowsApplication1
                                     if (StringType.StrCmp(game.TempCombat.RepCom[row, 3, pos], "River", false) == 0 & (StringType.StrCmp(game.TempCombat.RepCom[row, 4, pos], "?", false) == 0) == false)
                                     {
                                         riverWeight = riverWeight + weight;
-                                        riverSum = riverSum + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])) * weight;
+                                        riverMod = riverMod + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])) * weight;
                                         if (riverMods[side].FindNr(reportSf, -1, -1, -1, -1, -1) == -1)
                                         {
                                             riverMods[side].Add(reportSf, 0, 0, 0, 0, 0, 0, false, false);
@@ -707,7 +705,7 @@ namespace WindowsApplication1
                                     {
 
                                         entrenchWeight = entrenchWeight + weight;
-                                        entrenchSum = entrenchSum + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])) * weight;
+                                        entrenchMod = entrenchMod + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])) * weight;
                                         if (entrenchMods[side].FindNr(reportSf, -1, -1, -1, -1, -1) == -1)
                                         { entrenchMods[side].Add(reportSf, 0, 0, 0, 0, 0, 0, false, false); }
                                         entrenchMods[side].AddWeight(reportSf, weight * (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])), 0, 0, 0, 0, 0, true, false, false);
@@ -716,8 +714,8 @@ namespace WindowsApplication1
 
                                     if (StringType.StrCmp(game.TempCombat.RepCom[row, 3, pos], "Readiness", false) == 0 & (StringType.StrCmp(game.TempCombat.RepCom[row, 4, pos], "?", false) == 0) == false)
                                     {
-                                        readyHpWeight = readyHpWeight + weight;
-                                        readyHpSum = readyHpSum + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])) * weight;
+                                        readinessHpWeight = readinessHpWeight + weight;
+                                        readinessHpMod = readinessHpMod + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])) * weight;
                                         if (readyHpMods[side].FindNr(reportSf, -1, -1, -1, -1, -1) == -1)
                                         {
                                             readyHpMods[side].Add(reportSf, 0, 0, 0, 0, 0, 0, false, false);
@@ -728,8 +726,8 @@ namespace WindowsApplication1
 
                                     if (StringType.StrCmp(game.TempCombat.RepCom[row, 3, pos], "Experience", false) == 0 & (StringType.StrCmp(game.TempCombat.RepCom[row, 4, pos], "?", false) == 0) == false)
                                     {
-                                        expHpWeight = expHpWeight + weight;
-                                        expHpSum = expHpSum + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])) * weight;
+                                        experienceHpWeight = experienceHpWeight + weight;
+                                        experienceHpMod = experienceHpMod + (int)System.Math.Round(Conversion.Val(game.TempCombat.RepCom[row, 4, pos])) * weight;
                                         if (expHpMods[side].FindNr(reportSf, -1, -1, -1, -1, -1) == -1)
                                         {
                                             expHpMods[side].Add(reportSf, 0, 0, 0, 0, 0, 0, false, false);
@@ -853,14 +851,14 @@ namespace WindowsApplication1
 
                     }
                 }
-                if (landWeight > 0)
+                if (landscapeWeight > 0)
                 {
-                    landSum = (int)System.Math.Round(landSum / (double)landWeight);
+                    landscapeMod = (int)System.Math.Round(landscapeMod / (double)landscapeWeight);
                 }
 
                 else
                 {
-                    landSum = 0;
+                    landscapeMod = 0;
                 }
                 title = "Landscape modifier of ";
                 if (side == 1)
@@ -874,8 +872,7 @@ namespace WindowsApplication1
                     title = title + "Defensive Attack Values";
                     verb = "defend";
                 }
-                parts = new string[] { "The Landscape modifier for the Attack Values of the Troops having to ", verb, " the Landscape: '", game.Data.LandscapeTypeObj[game.Data.MapObj[0].HexObj[targetX, targetY].LandscapeType].Name, "'." };
-                text = string.Concat(parts);
+                text = string.Concat(new string[] { "The Landscape modifier for the Attack Values of the Troops having to ", verb, " the Landscape: '", game.Data.LandscapeTypeObj[game.Data.MapObj[0].HexObj[targetX, targetY].LandscapeType].Name, "'." });
                 for (idx = 0; idx <= landMods[side].Counter; idx++)
                 {
                     entryId = landMods[side].Id[idx];
@@ -914,20 +911,20 @@ namespace WindowsApplication1
 
                 category = 1;
                 int avgMod;
-                avgMod = landSum;
-                sampleWeight = landWeight;
+                avgMod = landscapeMod;
+                sampleWeight = landscapeWeight;
                 result.Add(title + "#" + text, 1, category, avgMod, side, sampleWeight, 0, true, false);
 
                 if (side == 1)
                 {
                     if (riverWeight > 0)
                     {
-                        riverSum = (int)System.Math.Round(riverSum / (double)riverWeight);
+                        riverMod = (int)System.Math.Round(riverMod / (double)riverWeight);
                     }
 
                     else
                     {
-                        riverSum = 0;
+                        riverMod = 0;
                     }
                     title = "River modifier of ";
                     if (side == 1)
@@ -974,28 +971,28 @@ namespace WindowsApplication1
                     }
 
                     category = 2;
-                    avgMod = riverSum;
+                    avgMod = riverMod;
                     sampleWeight = riverWeight;
                     result.Add(title + "#" + text, 1, category, avgMod, side, sampleWeight, 0, true, false);
                 }
                 if (side == 1)
                 {
-                    if (concWeight > 0)
-                    { concSum = (int)System.Math.Round(concSum / (double)concWeight); }
+                    if (concentricWeight > 0)
+                    { concentricMod = (int)System.Math.Round(concentricMod / (double)concentricWeight); }
                     else
-                    { concSum = 0; }
+                    { concentricMod = 0; }
                     title = "Concentric attack modifier for offensive Attack Values ";
                     text = "From the more sides you attack, the more bonus you'll get.";
                     category = 3;
-                    avgMod = concSum;
+                    avgMod = concentricMod;
                     sampleWeight = 1;
                     result.Add(title + "#" + text, 1, category, avgMod, side, sampleWeight, 0, true, false);
 
                 }
                 if (entrenchWeight > 0)
-                { entrenchSum = (int)System.Math.Round(entrenchSum / (double)entrenchWeight); }
+                { entrenchMod = (int)System.Math.Round(entrenchMod / (double)entrenchWeight); }
                 else
-                { entrenchSum = 0; }
+                { entrenchMod = 0; }
                 title = "Entrenchment modifier of ";
 
                 if (side == 1)
@@ -1039,26 +1036,26 @@ namespace WindowsApplication1
                 }
 
                 category = 4;
-                avgMod = entrenchSum;
+                avgMod = entrenchMod;
                 sampleWeight = entrenchWeight;
                 result.Add(title + "#" + text, 1, category, avgMod, side, sampleWeight, 0, true, false);
 
-                if (readyAtkSum > 0 & readyAtkWeight > 0)
+                if (readinessAttMod > 0 & readinessAttWeight > 0)
                 {
-                    readyAtkSum = System.Math.Max(1, (int)System.Math.Round(readyAtkSum / (double)readyAtkWeight));
+                    readinessAttMod = System.Math.Max(1, (int)System.Math.Round(readinessAttMod / (double)readinessAttWeight));
                 }
-                else if (readyAtkSum < 0 & readyAtkWeight > 0)
+                else if (readinessAttMod < 0 & readinessAttWeight > 0)
                 {
-                    readyAtkSum = System.Math.Min(-1, (int)System.Math.Round(readyAtkSum / (double)readyAtkWeight));
+                    readinessAttMod = System.Math.Min(-1, (int)System.Math.Round(readinessAttMod / (double)readinessAttWeight));
                 }
-                else if (readyAtkWeight > 0)
+                else if (readinessAttWeight > 0)
                 {
-                    readyAtkSum = (int)System.Math.Round(readyAtkSum / (double)readyAtkWeight);
+                    readinessAttMod = (int)System.Math.Round(readinessAttMod / (double)readinessAttWeight);
 
                 }
                 else
                 {
-                    readyAtkSum = 0;
+                    readinessAttMod = 0;
                 }
 
                 title = "Readiness modifier on Attack Values";
@@ -1095,18 +1092,18 @@ namespace WindowsApplication1
                 }
 
                 category = 5;
-                avgMod = readyAtkSum;
-                sampleWeight = readyAtkWeight;
+                avgMod = readinessAttMod;
+                sampleWeight = readinessAttWeight;
                 result.Add(title + "#" + text, 1, category, avgMod, side, sampleWeight, 0, true, false);
 
-                if (readyHpWeight > 0)
+                if (readinessHpWeight > 0)
                 {
-                    readyHpSum = (int)System.Math.Round(readyHpSum / (double)readyHpWeight);
+                    readinessHpMod = (int)System.Math.Round(readinessHpMod / (double)readinessHpWeight);
                 }
 
                 else
                 {
-                    readyHpSum = 0;
+                    readinessHpMod = 0;
                 }
                 title = "Readiness modifier on Hitpoints";
                 text = "The Readiness levels modify the Attack Values and the Hitpoints of Troops. ";
@@ -1142,18 +1139,18 @@ namespace WindowsApplication1
                 }
 
                 category = 5;
-                avgMod = readyHpSum;
-                sampleWeight = readyHpWeight;
+                avgMod = readinessHpMod;
+                sampleWeight = readinessHpWeight;
                 result.Add(title + "#" + text, 1, category, avgMod, side, sampleWeight, 0, true, false);
 
-                if (expAtkWeight > 0)
+                if (experienceAttWeight > 0)
                 {
-                    expAtkSum = (int)System.Math.Round(expAtkSum / (double)expAtkWeight);
+                    experienceAttMod = (int)System.Math.Round(experienceAttMod / (double)experienceAttWeight);
                 }
 
                 else
                 {
-                    expAtkSum = 0;
+                    experienceAttMod = 0;
                 }
                 title = "Experience modifier on Attack Values";
                 text = "The Experience levels modify the Attack Values and the Hitpoints of Troops. ";
@@ -1189,14 +1186,14 @@ namespace WindowsApplication1
                 }
 
                 category = 6;
-                avgMod = expAtkSum;
-                sampleWeight = expAtkWeight;
+                avgMod = experienceAttMod;
+                sampleWeight = experienceAttWeight;
                 result.Add(title + "#" + text, 1, category, avgMod, side, sampleWeight, 0, true, false);
 
-                if (expHpWeight > 0)
-                { expHpSum = (int)System.Math.Round(expHpSum / (double)expHpWeight); }
+                if (experienceHpWeight > 0)
+                { experienceHpMod = (int)System.Math.Round(experienceHpMod / (double)experienceHpWeight); }
                 else
-                { expHpSum = 0; }
+                { experienceHpMod = 0; }
                 title = "Experience modifier on Hitpoints";
                 text = "The Experience levels modify the Attack Values and the Hitpoints of Troops. ";
                 for (idx = 0; idx <= expHpMods[side].Counter; idx++)
@@ -1233,24 +1230,24 @@ namespace WindowsApplication1
                     detail.Add(title, entryCount, -1, entryMod, side, 0, entryId, false, false);
                 }
                 category = 6;
-                avgMod = expHpSum;
-                sampleWeight = expHpWeight;
+                avgMod = experienceHpMod;
+                sampleWeight = experienceHpWeight;
                 result.Add(title + "#" + text, 1, category, avgMod, side, sampleWeight, 0, true, false);
 
                 if (supplyWeight > 0)
-                { supplySum = (int)System.Math.Round(supplySum / (double)supplyWeight); }
+                { supplyMod = (int)System.Math.Round(supplyMod / (double)supplyWeight); }
                 else
-                { supplySum = 0; }
+                { supplyMod = 0; }
                 if (ammoWeight > 0)
-                { ammoSum = (int)System.Math.Round(ammoSum / (double)ammoWeight); }
+                { ammoMod = (int)System.Math.Round(ammoMod / (double)ammoWeight); }
                 else
-                { ammoSum = 0; }
+                { ammoMod = 0; }
                 if (fuelWeight > 0)
-                { fuelSum = (int)System.Math.Round(fuelSum / (double)fuelWeight); }
+                { fuelMod = (int)System.Math.Round(fuelMod / (double)fuelWeight); }
                 else
-                { fuelSum = 0; }
+                { fuelMod = 0; }
                 int combinedMod;
-                combinedMod = (int)System.Math.Round((100 + supplySum) * ((100 + ammoSum) / (double)100) * ((100 + fuelSum) / (double)100));
+                combinedMod = (int)System.Math.Round((100 + supplyMod) * ((100 + ammoMod) / (double)100) * ((100 + fuelMod) / (double)100));
                 combinedMod = combinedMod - 100;
                 title = "Supply/Ammo/Fuel modifier of ";
                 if (side == 1)
@@ -1266,9 +1263,9 @@ namespace WindowsApplication1
                 text = "Supply Consumption, Ammunition and Fuel Modifiers can impose a heavy negative modifier on the Attack Values.\r\n";
                 if (supplyWeight > 0 | ammoWeight > 0 | fuelWeight > 0)
                 {
-                    text = text + "The Supply Consumption modifier is " + supplySum + "%\r\n";
-                    text = text + "The Ammunition modifier is " + ammoSum + "%\r\n";
-                    text = text + "The Fuel modifier is " + fuelSum + "%\r\n";
+                    text = text + "The Supply Consumption modifier is " + supplyMod + "%\r\n";
+                    text = text + "The Ammunition modifier is " + ammoMod + "%\r\n";
+                    text = text + "The Fuel modifier is " + fuelMod + "%\r\n";
                     text = text + "=> The combined modifier of the above is: " + combinedMod + "%.\r\n";
 
                     for (idx = 0; idx <= ammoMods[side].Counter; idx++)
@@ -1362,11 +1359,11 @@ namespace WindowsApplication1
                 text = "Supply Consumption can impose a heavy negative modifier on the Hitpoints.\r\n";
                 if (supplyWeight > 0)
                 {
-                    text = text + "The Supply Consumption modifier is " + supplySum + "%\r\n";
+                    text = text + "The Supply Consumption modifier is " + supplyMod + "%\r\n";
                 }
 
                 category = 7;
-                avgMod = supplySum;
+                avgMod = supplyMod;
                 sampleWeight = supplyWeight;
                 result.Add(title + "#" + text, 1, category, avgMod, side, sampleWeight, 0, true, false);
                 pos = 8;
@@ -1894,19 +1891,19 @@ namespace WindowsApplication1
             for (idx = 0; idx <= game.TempCombat.UCounter; idx++)
             {
                 int artCount = 0;
-                int ammoTotal = 0;
+                int ammoSum = 0;
                 for (pos = 0; pos <= game.TempCombat.ICounter; pos++)
                 {
                     if (game.TempCombat.IList[pos].IUlistNr == idx && game.Data.SFTypeObj[game.TempCombat.IList[pos].ISFType].ArtRange > 0)
                     {
                         artCount = artCount + 1;
-                        ammoTotal = (int)System.Math.Round(ammoTotal + game.TempCombat.IList[pos].ILisAmmoMod * 100);
+                        ammoSum = (int)System.Math.Round(ammoSum + game.TempCombat.IList[pos].ILisAmmoMod * 100);
                     }
                 }
 
                 if (artCount > 0)
                 {
-                    int avgAmmo = (int)System.Math.Round(ammoTotal / (double)artCount);
+                    int avgAmmo = (int)System.Math.Round(ammoSum / (double)artCount);
                     result.Add("Ammo Modifier", avgAmmo, -1, game.TempCombat.UList[idx].UNr, 0, 0, 0, false, false);
                 }
             }
