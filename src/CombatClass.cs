@@ -38,7 +38,7 @@ namespace WindowsApplication1
 
         // The units of tList fight on side tSide against the units of another regime on hex tTarget. Order 11 is
         // ranged fire, any other a land attack. The three flags (false in every call) are not used by the stand-in.
-        public void Init(Coordinate tTarget, int tSide, UnitList tList, int tOrderType, bool b1, bool b2, bool b3)
+        public void Init(Coordinate tTarget, int tSide, UnitList tList, int tOrderType, bool unused1, bool unused2, bool unused3)
         {
             int i;
             int regime;
@@ -223,27 +223,27 @@ namespace WindowsApplication1
             SFClass aSF = game.Data.UnitObj[UList[a.IUlistNr].UNr].SFList[a.ISFNr];
             SFClass dSF = game.Data.UnitObj[UList[d.IUlistNr].UNr].SFList[d.ISFNr];
             int simMod = game.EditObj.combatSim_percentageMod - 100;
-            int k1 = AddReport(att, aType.Name + " => " + dType.Name);
-            int k2 = AddReport(tg, dType.Name + " <= " + aType.Name);
+            int attReport = AddReport(att, aType.Name + " => " + dType.Name);
+            int tgReport = AddReport(tg, dType.Name + " <= " + aType.Name);
 
             value = a.IAttacker == 1 ? aType.AttackPower[dType.UnitGroup] : aType.AttackPowerDef[dType.UnitGroup];
             row = 0;
-            value = Mod(k1, k2, ref row, 0, "Landscape", game.Data.LandscapeTypeObj[game.Data.MapObj[0].HexObj[Target.x, Target.y].LandscapeType].CombatMod[aType.UnitGroup], value);
+            value = Mod(attReport, tgReport, ref row, 0, "Landscape", game.Data.LandscapeTypeObj[game.Data.MapObj[0].HexObj[Target.x, Target.y].LandscapeType].CombatMod[aType.UnitGroup], value);
             if (a.IAttacker == 1)
             {
-                value = Mod(k1, k2, ref row, 0, "Concentric", ConcentricBonus, value);
-                value = Mod(k1, k2, ref row, 0, "Simulation", simMod, value);
+                value = Mod(attReport, tgReport, ref row, 0, "Concentric", ConcentricBonus, value);
+                value = Mod(attReport, tgReport, ref row, 0, "Simulation", simMod, value);
             }
-            value = Mod(k1, k2, ref row, 0, "Readiness", aSF.Readiness - 100, value);
-            value = Mod(k1, k2, ref row, 0, "Experience", (aSF.Experience - 50) / 2, value);
+            value = Mod(attReport, tgReport, ref row, 0, "Readiness", aSF.Readiness - 100, value);
+            value = Mod(attReport, tgReport, ref row, 0, "Experience", (aSF.Experience - 50) / 2, value);
 
             hp = d.IAttacker == 1 ? dType.HitPoints[aType.UnitGroup] : dType.HitPointsDef[aType.UnitGroup];
             row = 0;
-            hp = Mod(k1, k2, ref row, 3, "Entrenchment", d.IAttacker == 0 ? dSF.Entrenchment : 0, hp);
+            hp = Mod(attReport, tgReport, ref row, 3, "Entrenchment", d.IAttacker == 0 ? dSF.Entrenchment : 0, hp);
             if (d.IAttacker == 1)
-                hp = Mod(k1, k2, ref row, 3, "Simulation", simMod, hp);
-            hp = Mod(k1, k2, ref row, 3, "Readiness", dSF.Readiness - 100, hp);
-            hp = Mod(k1, k2, ref row, 3, "Experience", (dSF.Experience - 50) / 2, hp);
+                hp = Mod(attReport, tgReport, ref row, 3, "Simulation", simMod, hp);
+            hp = Mod(attReport, tgReport, ref row, 3, "Readiness", dSF.Readiness - 100, hp);
+            hp = Mod(attReport, tgReport, ref row, 3, "Experience", (dSF.Experience - 50) / 2, hp);
 
             a.AttackCount++;
             a.totalAttackCount++;
@@ -252,15 +252,15 @@ namespace WindowsApplication1
         }
 
         // Writes the modifier (label, percent) into row of column col of both reports; gives the modified value.
-        private float Mod(int k1, int k2, ref int row, int col, string label, int mod, float value)
+        private float Mod(int attReport, int tgReport, ref int row, int col, string label, int mod, float value)
         {
             string text = mod.ToString() + "%";
             if (mod > 0)
                 text = "+" + text;
-            RepCom[row, col, k1] = label;
-            RepCom[row, col + 1, k1] = text;
-            RepCom[row, col, k2] = label;
-            RepCom[row, col + 1, k2] = text;
+            RepCom[row, col, attReport] = label;
+            RepCom[row, col + 1, attReport] = text;
+            RepCom[row, col, tgReport] = label;
+            RepCom[row, col + 1, tgReport] = text;
             row++;
             return value * (100 + mod) / 100f;
         }
